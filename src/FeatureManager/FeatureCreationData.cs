@@ -1,0 +1,227 @@
+using System;
+using System.Data;
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+
+using LanlaNex.Platform.Utility;
+
+namespace LanlaNex.Platform.FeatureManager
+{    
+	/// <summary>
+	/// Each instance wraps a single typed row. The row is created from its own table but never
+	/// added to it, so the table serves only as a row factory and a column lookup.
+	/// </summary>
+	[Serializable]
+	[XmlRoot( Namespace="urn:www.lanlanex.com/Platform/Feature/1.0", IsNullable=false )]
+	[XmlType(Namespace="urn:www.lanlanex.com/Platform/Feature/1.0")]
+	[SubAuthorityModuleAttribute("Feature")]
+	[ConceptName("Feature")]	
+	public class FeatureCreationData : ISerializable
+	{
+		[NonSerialized]
+		protected internal FeatureDataSet.FeatureRow row;
+		
+		[NonSerialized]
+		private FeatureDataSet.FeatureDataTable table;
+			
+		public FeatureCreationData() 
+		{
+			table = new FeatureDataSet.FeatureDataTable();
+			row = (FeatureDataSet.FeatureRow)table.NewRow();
+		}	
+		
+		/// <summary>
+		/// The table field stays null here. Any getter that reads table.FeatureIdColumn, such as
+		/// FeatureID, will throw a NullReferenceException on an object built this way.
+		/// </summary>
+		internal FeatureCreationData(FeatureDataSet.FeatureRow row) 
+		{		
+			this.row = row;
+		}
+		
+		public FeatureCreationData(FeatureNameKey nameKey)
+		{
+			table = new FeatureDataSet.FeatureDataTable();
+			row = (FeatureDataSet.FeatureRow)table.NewRow();
+
+			row.Name = nameKey.Name;
+			row.DisplayDescription = "";
+			row.DisplayName = "";
+			row.refnameDescription = "";
+		}			
+		
+		public FeatureCreationData(FeatureNameKey nameKey, string strDisplayName, string srefnameDescription, string strDisplayDescription)
+		{
+			table = new FeatureDataSet.FeatureDataTable();
+			row = (FeatureDataSet.FeatureRow)table.NewRow();
+
+			row.Name = nameKey.Name;
+			row.DisplayDescription = strDisplayDescription;
+			row.DisplayName = strDisplayName;
+			row.refnameDescription = srefnameDescription;
+		}		
+		
+		[XmlAttribute]
+		public Guid FeatureID
+		{
+			get 
+			{
+				// FeatureId is stored as text in the row. A null column maps to Guid.Empty, and
+				// text that is not a valid Guid makes the Guid constructor throw.
+				if(!row.IsNull(table.FeatureIdColumn))
+				{
+					return new Guid(row.FeatureId);
+				}
+				return Guid.Empty;
+			}
+			set
+			{
+				// Stored as a string because the row column is a string. Guid.Empty is written as
+				// a real value, not as null.
+				row.FeatureId = value.ToString();
+			}
+		}
+		
+		[XmlAttribute]
+		public string Name
+		{
+			get
+			{
+				if(!row.IsNameNull())
+				{
+					return row.Name;
+				}
+				
+				return "";
+			}
+			set
+			{
+				row.Name = value; 
+			}
+		}
+		
+		[XmlAttribute]
+		public string DisplayDescription
+		{
+			get 
+			{
+				if(!row.IsDisplayDescriptionNull())
+				{
+					return row.DisplayDescription;
+				}
+				return "";            
+			}
+			set
+			{                
+				row.DisplayDescription = value;  
+                            
+			}
+		}
+
+		[XmlAttribute]
+		public string refnameDescription
+		{
+			get 
+			{
+				if(!row.IsrefnameDescriptionNull())
+				{
+					return row.refnameDescription;
+				}
+				return "";            
+			}
+			set
+			{                
+				row.refnameDescription = value;  
+                            
+			}
+		}
+		
+		[XmlAttribute]
+		public string DisplayName
+		{
+			get 
+			{
+				if(!row.IsDisplayNameNull())
+				{
+					return row.DisplayName;
+				}
+				return "";            
+			}
+			set
+			{                
+				row.DisplayName = value;
+			}
+		}
+		
+		[XmlAttribute]
+		public long FeatureActivated
+		{
+			get 
+			{
+				if(!row.IsFeatureActivatedNull())
+				{
+					return row.FeatureActivated;
+				}
+				return 0;
+			}
+			set
+			{                
+				row.FeatureActivated = value;
+                            
+			}
+		}
+		
+		[XmlAttribute]
+		public long GlobalDefaultEnabledState
+		{
+			get 
+			{
+				if(!row.IsGlobalDefaultEnabledStateNull())
+				{
+					return row.GlobalDefaultEnabledState;
+				}
+				return 0;
+			}
+			set
+			{                
+				row.GlobalDefaultEnabledState = value;
+                            
+			}
+		}
+		
+		[XmlIgnore]
+		public FeatureDataSet.FeatureRow Row
+		{
+			get { return row; }
+		}
+        /// <summary> Deserialization constructor.</summary>    
+		protected FeatureCreationData(SerializationInfo info,StreamingContext context)
+		{
+			table = new FeatureDataSet.FeatureDataTable();
+			row = (FeatureDataSet.FeatureRow)table.NewRow();
+			// Only these five values are read back. refnameDescription and DisplayName stay unset,
+			// and the value stored under "DisplayName" goes into Name. The keys must match
+			// GetObjectData exactly.
+			row.FeatureId = info.GetString("FeatureID");
+			row.DisplayDescription = info.GetString("DisplayDescription");
+			row.Name = info.GetString("DisplayName");
+			// GetInt32 is used even though the properties are long, so a stored value outside the
+			// Int32 range fails here.
+			row.GlobalDefaultEnabledState = info.GetInt32("GlobalDefaultEnabled");
+			row.FeatureActivated = info.GetInt32("FeatureActivated");
+		}
+
+        /// <summary> Serialization method. </summary>
+		public virtual void GetObjectData(SerializationInfo info,StreamingContext context)
+		{
+			// Unlike DisplayDescription, these columns are read directly without a null check. A
+			// typed row throws if FeatureId, Name or either long column is still null.
+			info.AddValue("FeatureID",row.FeatureId);				
+			info.AddValue("DisplayDescription",row.IsDisplayDescriptionNull() ? "" : row.DisplayDescription);
+			info.AddValue("DisplayName",row.Name);				
+			info.AddValue("GlobalDefaultEnabled",row.GlobalDefaultEnabledState);
+			info.AddValue("FeatureActivated",row.FeatureActivated);	
+
+		}
+	}
+}

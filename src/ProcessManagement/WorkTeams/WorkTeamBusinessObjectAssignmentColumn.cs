@@ -1,0 +1,25 @@
+using LanlaNex.Platform.Core;
+using LanlaNex.Platform.Core.DataManagement;
+using LanlaNex.Platform.Storage.Query;
+
+namespace LanlaNex.Platform.ProcessManagement.WorkTeams
+{
+		/// <summary>
+		/// LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamBusinessObjectAssignmentColumn
+		/// </summary>
+	  public enum WorkTeamBusinessObjectAssignmentColumn
+	  {
+		/// <summary>
+		/// Column that represents a
+		/// LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamBusinessObjectAssignment.BusinessObjectId.
+		/// </summary>
+		BusinessObjectId = 0
+		, /// <summary>
+		/// Column that represents a
+		/// LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamBusinessObjectAssignment.UniqueSequenceId.
+		/// </summary>
+		UniqueSequenceId		
+	  }
+
+	
+}

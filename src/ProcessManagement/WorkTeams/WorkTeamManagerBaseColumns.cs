@@ -1,0 +1,7 @@
+using LanlaNex.Platform.Core;
+using LanlaNex.Platform.Core.DataManagement;
+using LanlaNex.Platform.Storage.Query;
+
+namespace LanlaNex.Platform.ProcessManagement.WorkTeams
+{
+}

@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+using LanlaNex.Platform;
+using LanlaNex.Platform.Serialization;
+using LanlaNex.Platform.ServiceFactory;
+using LanlaNex.Platform.Storage;
+using LanlaNex.Platform.ServiceContract;
+
+namespace LanlaNex.Platform.Security.DataManagement
+{
+	/// <summary>
+	/// Supplies a SQL WHERE fragment.
+	/// </summary>
+	public interface ISqlWhereClauseProvider
+	{
+		/// <summary>
+		/// The returned text is placed into SQL, so its format is up to the implementation.
+		/// </summary>
+		string GetSQLWhere();
+	}
+}

@@ -1,0 +1,10 @@
+namespace LanlaNex.Platform.Security.DataManagement
+{
+
+	/// <summary>
+	/// RightGrantManager PreUpdateBeforeTransaction event delegate
+	/// </summary>
+	public delegate void RightGrantManagerPreUpdateBeforeTransactionDelegate(
+			object sender,
+			RightGrantManagerEventArgs eventArgs);
+}

@@ -1,0 +1,9 @@
+namespace LanlaNex.Platform.Security.DataManagement
+{
+	/// <summary>
+	/// SecurityDomainManager PreCreateBeforeTransaction event delegate
+	/// </summary>
+	public delegate void SecurityDomainManagerPreCreateBeforeTransactionDelegate(
+			object sender,
+			SecurityDomainManagerEventArgs eventArgs);
+}

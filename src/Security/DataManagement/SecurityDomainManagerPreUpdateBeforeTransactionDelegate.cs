@@ -1,0 +1,10 @@
+namespace LanlaNex.Platform.Security.DataManagement
+{
+
+	/// <summary>
+	/// SecurityDomainManager PreUpdateBeforeTransaction event delegate
+	/// </summary>
+	public delegate void SecurityDomainManagerPreUpdateBeforeTransactionDelegate(
+			object sender,
+			SecurityDomainManagerEventArgs eventArgs);
+}
