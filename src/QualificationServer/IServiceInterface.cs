@@ -1,8 +1,5 @@
 using System.Xml;
 using System.Web.Services.Protocols;
-using LanlaNex.Platform.ClassFramework;
-using LanlaNex.Platform.Core.DataManagement;
-using LanlaNex.Platform.Core;
 using System.Web.Services;
 using System.Xml.Serialization;
 

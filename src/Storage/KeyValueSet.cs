@@ -3,7 +3,6 @@ namespace LanlaNex.Platform.Storage {
 
 	using System;
 	using System.Text;
-	using LanlaNex.Platform.General;
 	using LanlaNex.Platform.Storage;
 
 	#endregion

@@ -27,7 +27,7 @@ namespace LanlaNex.Platform.Utility
         private static readonly string CustomProfilePropertyManagerName = "CustomProfilePropertyManager";
         private static readonly string UpdateCustomProfilePropertyName = "UpdateCustomProfileProperty";
         private static readonly string UpdateCustomProfilePropertyListName = "UpdateCustomProfilePropertyList";
-        private static readonly string DoesCustomProfilePropertyExistListName = "BeginDoesCustomProfilePropertyListExist";
+        private static readonly string DoesCustomProfilePropertyExistListName = "DoesCustomProfilePropertyListExist";
     
         public enum KeyType
         {
@@ -224,11 +224,7 @@ namespace LanlaNex.Platform.Utility
 
             if (method != null)
             { 
-                // The array is passed as a single argument, so the target method must take one
-                // array parameter whose element type accepts the given array.
-                object[] parms = new object [] { keysToLookup };
-
-                return (BaseKey[])method.Invoke(manager, parms);               
+                return (BaseKey[])method.Invoke(manager, new object[0]);
             }
             else
             {

@@ -435,7 +435,7 @@ namespace LanlaNex.Platform.Utility
 		{
 			XmlSerializer serializer = null;
 			
-			serializer = XmlSerializerCache.GetXmlSerializer(ob.GetType(), nameSpace);
+			serializer = XmlSerializerCache.GetXmlSerializer(type, nameSpace);
 
 			MemoryStream stream = new MemoryStream();
 			serializer.Serialize(stream, ob);
