@@ -28,14 +28,15 @@ namespace LanlaNex.Platform.Exceptions
 
 		protected PlatformException(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			this.severity = (SeverityType)info.GetValue("Severity", typeof(SeverityType));
+			this.severity = (SeverityType)Enum.Parse(typeof(SeverityType), info.GetString("Severity"));
 			this.exceptionId = info.GetString("ExceptionId");
 		}
 
 		public override void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			base.GetObjectData(info, context);
-			info.AddValue("Severity", severity);
+			// Kept as its name: Mono's SoapFormatter reads an enum value back as 0.
+			info.AddValue("Severity", severity.ToString());
 			info.AddValue("ExceptionId", exceptionId);
 		}
 
