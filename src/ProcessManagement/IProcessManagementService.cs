@@ -1,6 +1,5 @@
 using System.Security.Permissions;
 
-using LanlaNex.Platform.Client.Logging.Throw;
 
 namespace LanlaNex.Platform.ProcessManagement
 {

@@ -7,10 +7,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
     using System.Xml.Schema;
     using LanlaNex.Platform.Utility;
     using LanlaNex.Platform.Storage;
-    using LanlaNex.Platform.DatabaseUtilityClasses;
     using LanlaNex.Platform.Security.DataManagement;
-    using LanlaNex.Platform.Storage.SystemTime;
-    using LanlaNex.Platform.DatabaseUtilityClasses.Param;
 
     #endregion
 

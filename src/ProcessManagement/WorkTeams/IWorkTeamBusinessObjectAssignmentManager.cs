@@ -1,7 +1,6 @@
 using System;
 using System.Security.Permissions;
 
-using LanlaNex.Platform.Client.Logging.Throw;
 
 using LanlaNex.Platform.Security.DataManagement;
 using System.Xml.Serialization;

@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using LanlaNex.Platform.Core.DataManagement;
 using LanlaNex.Platform.Storage;
-using LanlaNex.Platform.Storage.Query;
 
 namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 {

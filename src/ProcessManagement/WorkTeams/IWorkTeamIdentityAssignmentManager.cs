@@ -1,7 +1,5 @@
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using LanlaNex.Platform.Core;
-using LanlaNex.Platform.Core.DataManagement;
 using LanlaNex.Platform.Security.DataManagement;
 
 namespace LanlaNex.Platform.ProcessManagement.WorkTeams

@@ -1,9 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using LanlaNex.Platform.Core.DataManagement;
 using LanlaNex.Platform.Security.DataManagement;
 using LanlaNex.Platform.Storage;
-using LanlaNex.Platform.Storage.Query;
 
 namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 {

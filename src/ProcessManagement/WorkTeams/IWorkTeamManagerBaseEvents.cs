@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using LanlaNex.Platform.Core.DataManagement;
 
 namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 {

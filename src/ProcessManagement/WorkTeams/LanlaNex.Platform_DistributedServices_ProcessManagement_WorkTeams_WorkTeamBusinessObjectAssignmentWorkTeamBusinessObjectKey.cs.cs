@@ -9,19 +9,9 @@ using System.Text;
 using System.Data.SqlClient;
 using System.Collections;
 using LanlaNex.Platform.Utility;
-using LanlaNex.Platform.ProcessManagement.Utility;
 
 using LanlaNex.Platform;
-using LanlaNex.Platform.LogMessage;
 using LanlaNex.Platform.Storage;
-using LanlaNex.Platform.ProcessManagement.Operator;
-using LanlaNex.Platform.ProcessManagement.BusinessObject;
-using LanlaNex.Platform.LockReservation;
-using LanlaNex.Platform.ProcessManagement.ConstraintViolation;
-using LanlaNex.Platform.LockedBusinessObject;
-using LanlaNex.Platform.ProcessManagement.User;
-using LanlaNex.Platform.ProcessManagement.Task;
-using LanlaNex.Platform.ProcessManagement.WorkTasks;
 
 [System.Serializable]
 [System.Xml.Serialization.XmlTypeAttribute("WorkTeamBusinessObjectAssignmentWorkTeamBusinessObjectKey",

@@ -6,7 +6,6 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
     using LanlaNex.Platform.Storage;
     using LanlaNex.Platform.Security.DataManagement;
     using System.Xml.Serialization;
-    using LanlaNex.Platform.Storage.SystemTime;
 
     #endregion
 

@@ -2,7 +2,6 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
     using System;
     using System.Xml.Serialization;
     using LanlaNex.Platform.Utility;
-    using LanlaNex.Platform.Utility.Serialization;
 
 	/// <summary>
 	/// The data structure used to create a new WorkTeamBusinessObjectAssignment instance.

@@ -4,7 +4,6 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 	using System.Xml.Serialization;
 	using LanlaNex.Platform.Utility;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Application;	
 	
 	#region WorkTeamBusinessObjectAssignmentKey
 	

@@ -7,7 +7,6 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
     using LanlaNex.Platform.Utility;
     using System;
     using System.Xml.Serialization;
-    using LanlaNex.Platform.Storage.SystemTime;
 
     #endregion
 

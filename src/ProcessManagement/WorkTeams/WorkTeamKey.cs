@@ -6,7 +6,6 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 	using System.Collections;
 	using LanlaNex.Platform.Utility;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Application;	
 	
 	#region WorkTeamKey
 	
