@@ -36,6 +36,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
         /// <param name="workTeamIdKey"></param>
         internal WorkTeam(WorkTeamIdKey workTeamIdKey)
         {
+            this.row.WorkTeamId = workTeamIdKey.Id.ToString();
         }
 
         /// <summary>

@@ -102,7 +102,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
                 if (!row.IsNull(table.NameColumn.ColumnName))
                     return (WorkTeamNameKey)(object)WorkTeamKey.Create(row.Name);
                 else
-                    return (WorkTeamNameKey)(object)WorkTeamKey.Create("");
+                    return new WorkTeamNameKey() { Name = "" };
             }
             set
             {

@@ -43,9 +43,9 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
         public WorkTeamIdentityAssignment(WorkTeamIdKey workTeamIdentityKey, WorkTeamIdKey workTeamIdKey, IdentityIdKey identityIdKey)
         : base(workTeamIdKey, identityIdKey)
         {
-            // This runs after the base constructor, so WorkTeamId ends up holding
-            // workTeamIdentityKey's id, replacing the value set from workTeamIdKey.
-            this.row.WorkTeamId = workTeamIdentityKey.Id.ToString();
+            // This runs after the base constructor has set WorkTeamId and IdentityId, and writes
+            // workTeamIdentityKey's id into IdentityWorkTeamId.
+            this.row.IdentityWorkTeamId = workTeamIdentityKey.Id.ToString();
         }
 
         /// <summary>Gets or sets WorkTeamIdentityAssignmentIdKey.</summary>
@@ -90,18 +90,18 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
             get
             {
                 // Both columns must be non-null. If either is null, both parts of the key are
-                // built from empty names.
+                // built from Guid.Empty.
                 if (!row.IsNull(((WorkTeamDataSet.WorkTeamIdentitiesDataTable)(object)(row.Table)).WorkTeamIdColumn.ColumnName) && !row.IsNull(((WorkTeamDataSet.WorkTeamIdentitiesDataTable)(object)(row.Table)).IdentityIdColumn.ColumnName))
                 {
                     return new WorkTeamIdentityAssignmentWorkTeamIdentityKey(
-                        LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamKey.Create(row.WorkTeamId),
-                        LanlaNex.Platform.Security.DataManagement.IdentityKey.Create(row.IdentityId));
+                        LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamKey.Create(new System.Guid(row.WorkTeamId)),
+                        LanlaNex.Platform.Security.DataManagement.IdentityKey.Create(new System.Guid(row.IdentityId)));
                 }
                 else
                 {
                     return new WorkTeamIdentityAssignmentWorkTeamIdentityKey(
-                        LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamKey.Create(""),
-                        LanlaNex.Platform.Security.DataManagement.IdentityKey.Create(""));
+                        LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamKey.Create(System.Guid.Empty),
+                        LanlaNex.Platform.Security.DataManagement.IdentityKey.Create(System.Guid.Empty));
                 }
 
             }
