@@ -6,7 +6,6 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
     using LanlaNex.Platform.Storage;
     using LanlaNex.Platform.Security.DataManagement;
     using System.Xml.Serialization;
-    using LanlaNex.Platform.Storage.SystemTime;
 
     #endregion
 
@@ -37,6 +36,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
         /// <param name="workTeamIdKey"></param>
         internal WorkTeam(WorkTeamIdKey workTeamIdKey)
         {
+            this.row.WorkTeamId = workTeamIdKey.Id.ToString();
         }
 
         /// <summary>
