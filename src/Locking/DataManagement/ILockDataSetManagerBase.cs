@@ -1,9 +1,6 @@
 using System.Data;
 using System.Xml.Serialization;
 
-using LanlaNex.Platform.Client.Logging.Base;
-using LanlaNex.Platform.Client.Logging.Events;
-using LanlaNex.Platform.Client.Logging.Throw;
 
 namespace LanlaNex.Platform.Locking.DataManagement
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 
-using LanlaNex.Platform.Client.Logging.Throw;
 
 using LanlaNex.Platform.Security.DataManagement;
 

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Security;
 using System.Security.Permissions;
-using LanlaNex.Platform.Utility.Validation;
 
 namespace LanlaNex.Platform.Moniker.LSIDManagement
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Security;
 using System.Security.Permissions;
-using LanlaNex.Platform.Utility.Validation;
 
 namespace LanlaNex.Platform.Moniker.LSIDManagement
 {

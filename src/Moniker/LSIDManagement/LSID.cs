@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Security;
 using System.Security.Permissions;
 using LanlaNex.Platform.Utility;
-using LanlaNex.Platform.Utility.Validation;
 
 namespace LanlaNex.Platform.Moniker.LSIDManagement
 {

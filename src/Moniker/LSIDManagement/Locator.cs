@@ -282,17 +282,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	using System.Web.Services;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using LanlaNex.Platform.Logging;
-	using LanlaNex.Platform.Logging.DataManagement;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Storage.DataManagement;
-	using LanlaNex.Platform.Exceptions;
-	using LanlaNex.Platform.Exceptions.DataManagement;
 	using LanlaNex.Platform.Security;
 	using LanlaNex.Platform.Security.DataManagement;
 	using LanlaNex.Platform.Moniker.LSIDManagement;
-	using LanlaNex.Platform.Lifecycle;
-	using LanlaNex.Platform.Lifecycle.DataManagement;
 
 
 	/// <remarks/>
@@ -550,17 +543,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	using System.Web.Services;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using LanlaNex.Platform.Logging;
-	using LanlaNex.Platform.Logging.DataManagement;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Storage.DataManagement;
-	using LanlaNex.Platform.Exceptions;
-	using LanlaNex.Platform.Exceptions.DataManagement;
 	using LanlaNex.Platform.Security;
 	using LanlaNex.Platform.Security.DataManagement;
 	using LanlaNex.Platform.Moniker.LSIDManagement;
-	using LanlaNex.Platform.Lifecycle;
-	using LanlaNex.Platform.Lifecycle.DataManagement;
 
 
 	/// <remarks/>
@@ -613,17 +599,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	using System.Web.Services;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using LanlaNex.Platform.Logging;
-	using LanlaNex.Platform.Logging.DataManagement;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Storage.DataManagement;
-	using LanlaNex.Platform.Exceptions;
-	using LanlaNex.Platform.Exceptions.DataManagement;
 	using LanlaNex.Platform.Security;
 	using LanlaNex.Platform.Security.DataManagement;
 	using LanlaNex.Platform.Moniker.LSIDManagement;
-	using LanlaNex.Platform.Lifecycle;
-	using LanlaNex.Platform.Lifecycle.DataManagement;
 
 
 	/// <remarks/>
@@ -662,17 +641,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	using System.Web.Services;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using LanlaNex.Platform.Logging;
-	using LanlaNex.Platform.Logging.DataManagement;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Storage.DataManagement;
-	using LanlaNex.Platform.Exceptions;
-	using LanlaNex.Platform.Exceptions.DataManagement;
 	using LanlaNex.Platform.Security;
 	using LanlaNex.Platform.Security.DataManagement;
 	using LanlaNex.Platform.Moniker.LSIDManagement;
-	using LanlaNex.Platform.Lifecycle;
-	using LanlaNex.Platform.Lifecycle.DataManagement;
 
 
 	/// <remarks/>
@@ -713,17 +685,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	using System.Web.Services;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using LanlaNex.Platform.Logging;
-	using LanlaNex.Platform.Logging.DataManagement;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Storage.DataManagement;
-	using LanlaNex.Platform.Exceptions;
-	using LanlaNex.Platform.Exceptions.DataManagement;
 	using LanlaNex.Platform.Security;
 	using LanlaNex.Platform.Security.DataManagement;
 	using LanlaNex.Platform.Moniker.LSIDManagement;
-	using LanlaNex.Platform.Lifecycle;
-	using LanlaNex.Platform.Lifecycle.DataManagement;
 
 
 	/// <remarks/>
@@ -764,17 +729,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	using System.Web.Services;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using LanlaNex.Platform.Logging;
-	using LanlaNex.Platform.Logging.DataManagement;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Storage.DataManagement;
-	using LanlaNex.Platform.Exceptions;
-	using LanlaNex.Platform.Exceptions.DataManagement;
 	using LanlaNex.Platform.Security;
 	using LanlaNex.Platform.Security.DataManagement;
 	using LanlaNex.Platform.Moniker.LSIDManagement;
-	using LanlaNex.Platform.Lifecycle;
-	using LanlaNex.Platform.Lifecycle.DataManagement;
 
 
 	/// <remarks/>
@@ -812,17 +770,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	using System.Web.Services;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using LanlaNex.Platform.Logging;
-	using LanlaNex.Platform.Logging.DataManagement;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Storage.DataManagement;
-	using LanlaNex.Platform.Exceptions;
-	using LanlaNex.Platform.Exceptions.DataManagement;
 	using LanlaNex.Platform.Security;
 	using LanlaNex.Platform.Security.DataManagement;
 	using LanlaNex.Platform.Moniker.LSIDManagement;
-	using LanlaNex.Platform.Lifecycle;
-	using LanlaNex.Platform.Lifecycle.DataManagement;
 
 
 	/// <remarks/>
@@ -860,17 +811,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	using System.Web.Services;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using LanlaNex.Platform.Logging;
-	using LanlaNex.Platform.Logging.DataManagement;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Storage.DataManagement;
-	using LanlaNex.Platform.Exceptions;
-	using LanlaNex.Platform.Exceptions.DataManagement;
 	using LanlaNex.Platform.Security;
 	using LanlaNex.Platform.Security.DataManagement;
 	using LanlaNex.Platform.Moniker.LSIDManagement;
-	using LanlaNex.Platform.Lifecycle;
-	using LanlaNex.Platform.Lifecycle.DataManagement;
 
 
 	/// <remarks/>
@@ -939,17 +883,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	using System.Web.Services;
 	using System.Xml;
 	using System.Xml.Serialization;
-	using LanlaNex.Platform.Logging;
-	using LanlaNex.Platform.Logging.DataManagement;
 	using LanlaNex.Platform.Storage;
-	using LanlaNex.Platform.Storage.DataManagement;
-	using LanlaNex.Platform.Exceptions;
-	using LanlaNex.Platform.Exceptions.DataManagement;
 	using LanlaNex.Platform.Security;
 	using LanlaNex.Platform.Security.DataManagement;
 	using LanlaNex.Platform.Moniker.LSIDManagement;
-	using LanlaNex.Platform.Lifecycle;
-	using LanlaNex.Platform.Lifecycle.DataManagement;
 
 
 	/// <remarks/>
