@@ -268,6 +268,9 @@ namespace LanlaNex.Platform.Locking.DataManagement
 			
 			if(lastAcquiredIsNull)
 				row.SetLastLockNull();
+
+			if(expirationIsNull)
+				row.SetExpirationNull();
 		}
 
 		#region Public  peroperties

@@ -80,9 +80,8 @@ namespace LanlaNex.Platform.Moniker.LSIDManagement
 
         private System.Guid id;
         /// <summary>
-        /// Cached text form returned by ToString. It is only set by the Guid constructor, so a key
-        /// built by the parameterless constructor and then given an Id through the setter still
-        /// returns the empty string here.
+        /// Cached text form returned by ToString. The Guid constructor and the Id setter keep it in
+        /// step with the id.
         /// </summary>
         private string stringId = "";
 
@@ -106,6 +105,7 @@ namespace LanlaNex.Platform.Moniker.LSIDManagement
             set
             {
                 id = value;
+                stringId = id.ToString();
             }
         }
 
@@ -449,10 +449,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 			// match even when they came from different lock rows.
 			LockObjKey other = (LockObjKey)obj;
 			//note: ignore LockId in comparison
-			if ( !object.Equals( SessionIdKey, other.SessionIdKey ) &&
-				 !object.Equals( UserIdKey, other.UserIdKey ) &&
-				 !object.Equals( this.ObjectIdKey, other.ObjectIdKey ) &&
-				 !object.Equals( LockType, other.LockType ) &&
+			if ( !object.Equals( SessionIdKey, other.SessionIdKey ) ||
+				 !object.Equals( UserIdKey, other.UserIdKey ) ||
+				 !object.Equals( this.ObjectIdKey, other.ObjectIdKey ) ||
+				 !object.Equals( LockType, other.LockType ) ||
 				 !object.Equals( ObjectType, other.ObjectType ) )
 			{
 				return false;
@@ -560,7 +560,7 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	public LockKeyKey( string sessionId, System.Guid userId, ObjectIdKey objectId,
 					   string objectType, string lockType )
 		:
-		base( sessionId, userId, objectId, objectType, lockType )
+		base( sessionId, userId, objectId, lockType, objectType )
 	{
 	}
 

@@ -138,9 +138,9 @@ namespace LanlaNex.Platform.Moniker.LSIDManagement
 			
 			for(int x=3; x<subAuthorityComponents.Length; ++x)
 			{
-				// Segments are copied still encoded, and the ModulePath constructor encodes them
-				// again, so a '%' in a segment is encoded twice.
-				modulePathComponents[x-3] = subAuthorityComponents[x];
+				// Segments are decoded like the other parts, since the ModulePath constructor
+				// encodes them again.
+				modulePathComponents[x-3] = TextEncoder.UrlDecode(subAuthorityComponents[x]);
 			}
 
 			// With no segments after the instance, the module path is empty.
