@@ -5,12 +5,9 @@ using System.Text;
 using System.Xml.Serialization;
 using LanlaNex.Platform.Storage;
 using LanlaNex.Platform.Utility;
-using LanlaNex.Platform.ServiceSelection.DataManagement;
 using System.Collections;
-using LanlaNex.Platform.Exceptions;
 using NDB=System.Collections.Specialized.NameValueCollection;
 using LanlaNex.Platform.Security.DataManagement;
-using LanlaNex.Platform.Serialization;
 
 
 namespace LanlaNex.Platform.FeatureManager

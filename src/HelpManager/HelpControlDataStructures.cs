@@ -5,9 +5,6 @@ namespace LanlaNex.Platform.HelpManager {
 	using System.Runtime.Serialization;
 	using System.Xml.Schema;
 	using LanlaNex.Platform;
-	using LanlaNex.Platform.Collections;
-	using LanlaNex.Platform.Exceptions;
-	using LanlaNex.Platform.HelpManager.DataManagement;
 	using LanlaNex.Platform.Utility;
 	
 	/// <summary>

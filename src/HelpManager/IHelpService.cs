@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 
-using LanlaNex.Platform.Client.Logging.Throw;
 
 namespace LanlaNex.Platform.HelpManager
 {

@@ -1,7 +1,6 @@
 namespace LanlaNex.Platform.LanguageManagement {
     #region using
 
-    using LanlaNex.Platform.General;
     using System;
     using System.ComponentModel;
     using System.Xml.Serialization;

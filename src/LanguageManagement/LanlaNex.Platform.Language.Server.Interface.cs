@@ -2,19 +2,12 @@ using System;
 using System.ComponentModel;
 using LanlaNex.Platform.Storage;
 using System.Xml.Serialization;
-using LanlaNex.Platform.Exceptions;
 using LanlaNex.Platform.Utility;
-using LanlaNex.Platform.Utility.WebServices;
-using LanlaNex.Platform.Feature.DataManagement;
-using LanlaNex.Platform.ConfigurationTasks;
-using LanlaNex.Platform.ServiceSelection;
 using System.Collections.Specialized;
 using LanlaNex.Platform.FeatureManager;
-using LanlaNex.Platform.Exceptions.WebMessages;
 using System.Xml.Schema;
 using NDB=System.Collections.Specialized.NameValueCollection;
 using LanlaNex.Platform.Security.DataManagement;
-using LanlaNex.Platform.Serialization;
 using LanlaNex.Platform.LanguageManagement;
 
 namespace LanlaNex.Platform.LanguageManagement
