@@ -228,15 +228,13 @@ namespace LanlaNex.Platform.HelpManager {
 		public HelpControlNameKey HelpControlNameKey {
 			get { 
 				if( ! this.row.IsNull( ((HelpControlDataSet.HelpControlDataTable) this.row.Table).NameColumn.ColumnName ) ) {
-					// The stored culture is ignored here: the key is always built with an empty
-					// culture, while the setter below does write the culture.
-					return (HelpControlNameKey) HelpControlKey.Create( this.row.Name, "" );
+					// The key carries the stored culture, as the setter below writes it.
+					return (HelpControlNameKey) HelpControlKey.Create( this.row.Name, this.Culture );
 				} else {
 					return (HelpControlNameKey) HelpControlKey.Create( "", "" );
 				}
 			}
-			// Writes both name and culture, so a getter followed by this setter clears the stored
-			// culture.
+			// Writes both name and culture.
 			set { this.row.Name = value.Name; this.row.Culture = value.Culture;}
 		}
 
@@ -264,8 +262,7 @@ namespace LanlaNex.Platform.HelpManager {
 			}
 			
 			HelpControl ts = (HelpControl) obj;
-			// The keys are compared with their own != operators; the culture is outside this
-			// comparison because the name key getter drops it.
+			// The keys are compared with their own != operators; the name key carries the culture.
 			if ( ( this.HelpControlIdKey != ts.HelpControlIdKey )
 				|| ( this.HelpControlNameKey != ts.HelpControlNameKey )
 			 ) {
