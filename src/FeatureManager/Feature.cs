@@ -75,10 +75,10 @@ namespace LanlaNex.Platform.FeatureManager
 		{
 			get
 			{
-				// A null Name column yields a key built from an empty string instead of a null
-				// key.
+				// A null Name column yields a key with an empty name instead of a null key; it is
+				// built through the Name setter, since Create rejects an empty string.
 				if( row.IsNull( ((FeatureDataSet.FeatureDataTable)row.Table).NameColumn.ColumnName))
-					return (FeatureNameKey)FeatureKey.Create( "");
+					return new FeatureNameKey() { Name = "" };
 				return (FeatureNameKey)FeatureKey.Create( row.Name);
 			}
 			set

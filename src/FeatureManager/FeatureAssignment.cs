@@ -74,7 +74,7 @@ namespace LanlaNex.Platform.FeatureManager
                 // Only an IdentityIdKey carries an Id; any other IdentityKey passes the cast as
                 // null and the setter silently leaves the row unchanged.
                 IdentityIdKey IDIK = value as IdentityIdKey;
-                if (IDIK != null)
+                if ((object)IDIK != null)
                 {
                     row.IdentityId = IDIK.Id.ToString();
                 }
@@ -90,10 +90,8 @@ namespace LanlaNex.Platform.FeatureManager
         {
             get
             {
-                // The null check is made on FeatureMembershipIdColumn, yet the value read is
-                // FeatureId; if FeatureId is null while the membership column is set, new Guid
-                // throws.
-                if (!row.IsNull(((FeatureAssignmentDataSet.FeatureAssignmentIdentityDataTable)row.Table).FeatureMembershipIdColumn))
+                // The null check is made on FeatureIdColumn, the column whose value is read.
+                if (!row.IsNull(((FeatureAssignmentDataSet.FeatureAssignmentIdentityDataTable)row.Table).FeatureIdColumn))
                 {
                     // The cast assumes FeatureAssignmentKey.Create returns a
                     // FeatureAssignmentIdKey when given a Guid; otherwise it throws

@@ -44,9 +44,8 @@ namespace LanlaNex.Platform.FeatureManager
         /// <param name="row">DataRow representing the Feature.</param>
         internal FeatureAssignmentCreationData(FeatureAssignmentDataSet.FeatureAssignmentIdentityRow row)
         {
-            // This constructor leaves table null, so FeatureMembershipId throws on such an
-            // instance because it reads table.FeatureMembershipIdColumn.
             this.row = row;
+            table = (FeatureAssignmentDataSet.FeatureAssignmentIdentityDataTable)row.Table;
         }
 
         /// <summary>

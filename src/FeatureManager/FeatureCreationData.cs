@@ -30,13 +30,10 @@ namespace LanlaNex.Platform.FeatureManager
 			row = (FeatureDataSet.FeatureRow)table.NewRow();
 		}	
 		
-		/// <summary>
-		/// The table field stays null here. Any getter that reads table.FeatureIdColumn, such as
-		/// FeatureID, will throw a NullReferenceException on an object built this way.
-		/// </summary>
 		internal FeatureCreationData(FeatureDataSet.FeatureRow row) 
 		{		
 			this.row = row;
+			table = (FeatureDataSet.FeatureDataTable)row.Table;
 		}
 		
 		public FeatureCreationData(FeatureNameKey nameKey)

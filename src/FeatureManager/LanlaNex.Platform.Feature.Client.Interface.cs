@@ -232,9 +232,9 @@ namespace LanlaNex.Platform.FeatureManager
 		private string key1;
 		static FeatureNameKey()
 		{
-			// The column used for name lookups is taken from the dataset's FeatureIdColumn. Both
+			// The column used for name lookups is taken from the dataset's NameColumn. Both
 			// the where clauses and the key name set use it.
-			UniqueFirstColumnName = new FeatureDataSet().Feature.FeatureIdColumn.ToString();
+			UniqueFirstColumnName = new FeatureDataSet().Feature.NameColumn.ToString();
 			
 			// The list holds a single key name set, so keys ends up as a copy of its names.
 			// Further sets added to the list would be flattened in order.

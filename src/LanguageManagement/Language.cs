@@ -3,6 +3,7 @@ namespace LanlaNex.Platform.LanguageManagement {
 
     using System;
     using System.ComponentModel;
+    using System.Runtime.Serialization;
     using System.Xml.Serialization;
 
     #endregion
@@ -36,6 +37,16 @@ namespace LanlaNex.Platform.LanguageManagement {
             : base(languageRow) 
 		{
 		}
+
+        /// <summary>
+        /// This constructor is used during deserialization.
+        /// </summary>
+        /// <param name="info">Holds the object data to be deserialized.</param>
+        /// <param name="context">Defines the source of the transmission.</param>
+        protected Language(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
 
         /// <summary>
         /// Gets or sets LanguageIdKey.

@@ -2,6 +2,7 @@ namespace LanlaNex.Platform.LanguageManagement
 {
 	using System;
 	using System.ComponentModel;
+	using System.Runtime.Serialization;
 	using System.Xml.Serialization;
 
 	[XmlType("LanguageSortGroup", Namespace="urn:www.lanlanex.com/Platform/LanguageSortGroup/1.0")]
@@ -16,6 +17,12 @@ namespace LanlaNex.Platform.LanguageManagement
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public LanguageSortGroup(){}
 		public LanguageSortGroup(LanguageDataSet.LanguageSortGroupRow languageSortGroupRow) : base(languageSortGroupRow){}
+		/// <summary>
+		/// This constructor is used during deserialization.
+		/// </summary>
+		/// <param name="info">Holds the object data to be deserialized.</param>
+		/// <param name="context">Defines the source of the transmission.</param>
+		protected LanguageSortGroup(SerializationInfo info, StreamingContext context) : base(info, context){}
 		
 		#region Properties
 		/// <summary>
