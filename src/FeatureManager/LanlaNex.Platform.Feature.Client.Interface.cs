@@ -5,12 +5,9 @@ using System.Text;
 using System.Xml.Serialization;
 using LanlaNex.Platform.Storage;
 using LanlaNex.Platform.Utility;
-using LanlaNex.Platform.ServiceSelection.DataManagement;
 using System.Collections;
-using LanlaNex.Platform.Exceptions;
 using NDB=System.Collections.Specialized.NameValueCollection;
 using LanlaNex.Platform.Security.DataManagement;
-using LanlaNex.Platform.Serialization;
 
 
 namespace LanlaNex.Platform.FeatureManager
@@ -235,9 +232,9 @@ namespace LanlaNex.Platform.FeatureManager
 		private string key1;
 		static FeatureNameKey()
 		{
-			// The column used for name lookups is taken from the dataset's FeatureIdColumn. Both
+			// The column used for name lookups is taken from the dataset's NameColumn. Both
 			// the where clauses and the key name set use it.
-			UniqueFirstColumnName = new FeatureDataSet().Feature.FeatureIdColumn.ToString();
+			UniqueFirstColumnName = new FeatureDataSet().Feature.NameColumn.ToString();
 			
 			// The list holds a single key name set, so keys ends up as a copy of its names.
 			// Further sets added to the list would be flattened in order.
