@@ -1,7 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using LanlaNex.Platform.Core;
-using LanlaNex.Platform.Core.DataManagement;
 using Client = LanlaNex.Platform.Security.Client;
 using LanlaNex.Platform.Security.DataManagement;
 using LanlaNex.Platform.Storage;

@@ -5,8 +5,6 @@ using System.Security.Principal;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using LanlaNex.Platform.Core;
-using LanlaNex.Platform.Core.DataManagement;
 using LanlaNex.Platform.Storage;
 using LanlaNex.Platform.Security.DataManagement;
 

@@ -1,8 +1,6 @@
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using LanlaNex.Platform.Core;
-using LanlaNex.Platform.Core.DataManagement;
 using LanlaNex.Platform.Security.DataManagement;
 
 namespace LanlaNex.Platform.Security.Client

@@ -5,9 +5,6 @@ using LanlaNex.Platform;
 using LanlaNex.Platform.Security;
 using LanlaNex.Platform.Security.DataManagement;
 using LanlaNex.Platform.Utility;
-using LanlaNex.Platform.Services;
-using LanlaNex.Platform.Logging;
-using LanlaNex.Platform.Exceptions;
 
 namespace LanlaNex.Platform.Security.Client
 {

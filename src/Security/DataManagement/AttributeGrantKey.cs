@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using System.Xml;
 
-using LanlaNex.Platform.Domain;
 using LanlaNex.Platform.Storage;
 using LanlaNex.Platform.Utility;
 using System.Xml.Serialization;

@@ -3,7 +3,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using LanlaNex.Platform.Utility;
 using LanlaNex.Platform.Storage;
-using LanlaNex.Platform.Exceptions;
 
 namespace LanlaNex.Platform.Security.DataManagement {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using LanlaNex.Platform.Exceptions;
 using LanlaNex.Platform.Utility;
 using LanlaNex.Platform.Storage;
 using System.Security.Cryptography.X509Certificates;

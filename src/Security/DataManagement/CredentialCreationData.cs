@@ -7,7 +7,6 @@ namespace LanlaNex.Platform.Security.DataManagement {
     using System.IO;
     using System.Xml.Serialization;
     using LanlaNex.Platform.Utility;
-    using LanlaNex.Platform.Storage.DataManagement;
 
     /**
      * <summary>

@@ -4,10 +4,7 @@ using System.Xml.Serialization;
 
 using LanlaNex.Platform.Storage;
 using LanlaNex.Platform.Utility;
-using LanlaNex.Platform.Exceptions;
 
-using LanlaNex.Platform.Security.Exceptions;
-using LanlaNex.Platform.Security.Exceptions.Messages;
 
 namespace LanlaNex.Platform.Security.DataManagement
 {

@@ -3,7 +3,6 @@ namespace LanlaNex.Platform.Security.DataManagement {
     using System.Xml.Schema;
     using System.ComponentModel;
     using System;
-    using LanlaNex.Platform.Security.OAED;
     using LanlaNex.Platform.Utility;
     using LanlaNex.Platform.Storage;
     

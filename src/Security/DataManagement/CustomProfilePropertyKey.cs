@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Xml;
 using System.Xml.Serialization;
-using LanlaNex.Platform.DataDirect.AdaptiveServerEnterprise.Storage;
 using LanlaNex.Platform.Storage;
 using System.Text;
 using LanlaNex.Platform.Utility;

@@ -1,9 +1,6 @@
 using System.Xml.Serialization;
 using LanlaNex.Platform;
-using LanlaNex.Platform.Serialization;
-using LanlaNex.Platform.ServiceFactory;
 using LanlaNex.Platform.Storage;
-using LanlaNex.Platform.ServiceContract;
 
 namespace LanlaNex.Platform.Security.DataManagement
 {

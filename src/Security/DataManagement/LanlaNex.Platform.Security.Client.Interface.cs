@@ -12,14 +12,6 @@ using LanlaNex.Platform.Security.DataManagement;
 using LanlaNex.Platform.FeatureManager;
 using LanlaNex.Platform.Utility;
 using LanlaNex.Platform.Exceptions;
-using LanlaNex.Platform.Exceptions.WebMessages;
-using LanlaNex.Platform.Feature.DataManagement;
-using LanlaNex.Platform.Security.Session;
-using LanlaNex.Platform.Security.Validation;
-using LanlaNex.Platform.Serialization;
-using LanlaNex.Platform.Security.MembershipManagement;
-using LanlaNex.Platform.Security.MembershipManagement.DataManagement;
-using LanlaNex.Platform.SubjectAuthorizer;
 
 namespace LanlaNex.Platform.Security.DataManagement
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Serialization;
-using LanlaNex.Platform.DataDirect.AdaptiveServerEnterprise.Storage;
 using LanlaNex.Platform.Storage;
 using System.Text;
 using LanlaNex.Platform.Utility;

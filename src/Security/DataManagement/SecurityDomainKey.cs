@@ -1,4 +1,3 @@
-using LanlaNex.Platform.DataDirect.AdaptiveServerEnterprise.Storage;
 using LanlaNex.Platform.Storage;
 using LanlaNex.Platform.Utility;
 using System;

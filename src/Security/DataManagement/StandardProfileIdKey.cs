@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using LanlaNex.Platform.DataDirect.AdaptiveServerEnterprise.Storage;
 using LanlaNex.Platform.Storage;
 using LanlaNex.Platform.Utility;
 using System.ComponentModel;
