@@ -1,0 +1,9 @@
+namespace LanlaNex.Platform.Security.Client
+{
+	/// <summary>
+	/// The base of IPrincipalProvider.
+	/// </summary>
+	public interface IWindowsPrincipalProvider
+	{
+	}
+}

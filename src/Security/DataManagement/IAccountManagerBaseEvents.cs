@@ -1,0 +1,9 @@
+namespace LanlaNex.Platform.Security.DataManagement
+{
+	/// <summary>
+	/// The base of IAccountManagerEvents.
+	/// </summary>
+	public interface IAccountManagerBaseEvents
+	{
+	}
+}
