@@ -22,6 +22,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 public class ResourceGrantNameKey : ResourceGrantKey
 {
 	//attribute declarations
+	private static KeyNameSet keyNameSet = BaseKey.GetKeyNameSet(PrimaryKey());
 	private string key1;
 
 	//ToString
@@ -54,6 +55,26 @@ public class ResourceGrantNameKey : ResourceGrantKey
 		}
 
 		return "";
+	}
+
+	/// <summary>
+	/// The set of key names.
+	/// </summary>
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	[XmlIgnore]
+	public override KeyNameSet KeyNameSet
+	{
+		get { return keyNameSet; }
+	}
+
+	/// <summary>
+	/// The set of values
+	/// </summary>
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	[XmlIgnore]
+	public override KeyValueSet KeyValueSet
+	{
+		get { return new KeyValueSet(Name); }
 	}
 
 	//constructor

@@ -313,7 +313,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 			// key1 must be set before hashing; only the right key is checked for null. Equal keys
 			// give equal hashes because both parts feed the same XOR.
 			int hash = this.SecurityAttributeKey.GetHashCode();
-			if ( this.RightKey != null )
+			if ( (object)this.RightKey != null )
 			{
 				hash = hash ^ this.RightKey.GetHashCode();
 			}

@@ -133,7 +133,7 @@ public class RightGrantIdKey : RightGrantKey {
     }
     [EditorBrowsable(EditorBrowsableState.Never)]
     override public System.String GetSQLWhereParams(ref BindingParameterKeyCollection paramColl) {
-        LanlaNex.Platform.Storage.BindingParameterKey rettemp;
+        BindingParameterKey rettemp;
         // The collection is created only when ClausePartParam returns a parameter, so a null
         // collection passed in may stay null.
         System.String retval = ClausePartParam(PrimaryKey(), id, out rettemp);

@@ -139,7 +139,7 @@ public class SecurityAttributeIdKey : SecurityAttributeKey {
     }
     [EditorBrowsable(EditorBrowsableState.Never)]
     override public System.String GetSQLWhereParams(ref BindingParameterKeyCollection paramColl) {
-        LanlaNex.Platform.Storage.BindingParameterKey rettemp;
+        BindingParameterKey rettemp;
         // The collection is created lazily, only when a binding parameter was produced.
         System.String retval = ClausePartParam(PrimaryKey(), id, out rettemp);
         if (rettemp != null) {
@@ -295,7 +295,7 @@ public class SecurityAttributeNameKey : SecurityAttributeKey {
         string sql = "";
         sql += key1.GetSQLWhereParams(ref paramColl);
         sql += " AND ";
-        LanlaNex.Platform.Storage.BindingParameterKey parameterTemp = new BindingParameterKey();
+        BindingParameterKey parameterTemp = new BindingParameterKey();
         sql += ClausePartParam(UniqueSecondColumnName, key2, out parameterTemp);
         if (parameterTemp != null) {
             paramColl.Add(parameterTemp);

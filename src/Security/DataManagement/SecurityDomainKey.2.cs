@@ -36,7 +36,7 @@ public class SecurityDomainIdKey : SecurityDomainKey {
     }
     [EditorBrowsable(EditorBrowsableState.Never)]
     override public System.String GetSQLWhereParams(ref BindingParameterKeyCollection paramColl) {
-        LanlaNex.Platform.Storage.BindingParameterKey rettemp;
+        BindingParameterKey rettemp;
         // The binding parameter may come back null. The collection is created only when there is a
         // parameter to add, so a caller's null collection stays null if nothing was bound.
         System.String retval = ClausePartParam(PrimaryKey(), id, out rettemp);
@@ -201,7 +201,7 @@ public class SecurityDomainNameKey : SecurityDomainKey {
             paramColl = new BindingParameterKeyCollection();
         }
         string sql = "";
-        LanlaNex.Platform.Storage.BindingParameterKey parameterTemp = new BindingParameterKey();
+        BindingParameterKey parameterTemp = new BindingParameterKey();
         sql += ClausePartParam(UniqueFirstColumnName, key1, out parameterTemp);
         if (parameterTemp != null) {
             paramColl.Add(parameterTemp);
