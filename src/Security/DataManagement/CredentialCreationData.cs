@@ -96,11 +96,13 @@ namespace LanlaNex.Platform.Security.DataManagement {
         /// 
         /// <param name="original">Copies the original credential creation data to the new credential creation data instance.</param>
         public CredentialCreationData(CredentialCreationData original) {
-            // Copies through the properties into a fresh detached row; cipher version and salt are
-            // not copied and stay null, and the Password instance is shared, not cloned.
+            // Copies through the properties into a fresh detached row, cipher version and salt
+            // included; the Password instance is shared, not cloned.
             table = new SecurityModelDataSet.CredentialsDataTable();
             row = (SecurityModelDataSet.CredentialRow)table.NewRow();
             this.FailedLogon = original.FailedLogon;
+            this.CipherAlgorithmVersion = original.CipherAlgorithmVersion;
+            this.SaltString = original.SaltString;
             IdentityIdKey = original.IdentityIdKey;
             Password = original.Password;
             State = original.State;

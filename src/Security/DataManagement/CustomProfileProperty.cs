@@ -96,10 +96,8 @@ namespace LanlaNex.Platform.Security.DataManagement {
         /// </summary>
         public IdentityIdKey IdentityKey {
             get {
-                // Reads the same CustomProfileId column as CustomProfilePropertyIdKey, so setting
-                // either key overwrites the other.
-                if (!row.IsNull(((SecurityModelDataSet.CustomProfilePropertiesDataTable)this.row.Table).CustomProfileIdColumn.ColumnName)) {
-                    return (IdentityIdKey)LanlaNex.Platform.Security.DataManagement.IdentityKey.Create(new System.Guid(row.CustomProfileId.ToString()));
+                if (!row.IsNull(((SecurityModelDataSet.CustomProfilePropertiesDataTable)this.row.Table).IdentityIdColumn.ColumnName)) {
+                    return (IdentityIdKey)LanlaNex.Platform.Security.DataManagement.IdentityKey.Create(new System.Guid(row.IdentityId.ToString()));
                 }
                 else {
                     // A null id maps to Identity.InvalidIdentityIdKey here, not to a Guid.Empty
@@ -108,7 +106,7 @@ namespace LanlaNex.Platform.Security.DataManagement {
                 }
             }
             set {
-                row.CustomProfileId = value.Id.ToString();
+                row.IdentityId = value.Id.ToString();
             }
         }
         

@@ -20,12 +20,9 @@ namespace LanlaNex.Platform.Security.DataManagement
 			// NewGroupRow makes a detached row in this table. The row is never added to the table.
 			row = table.NewGroupRow();
 		}
-		/// <summary>
-		/// This constructor leaves the table null, so the GroupNameKey getter throws on an instance
-		/// built from a row.
-		/// </summary>
 		internal GroupCreationData(SecurityModelDataSet.GroupRow row)
 		{
+			table = (SecurityModelDataSet.GroupsDataTable)row.Table;
 			this.row = row;
 		}
 		public GroupCreationData(GroupNameKey groupName)
@@ -63,7 +60,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 				else
 				{
 					// If the row does not have a GroupName, return with the Key with an empty Name.
-					return new GroupNameKey("");
+					return new GroupNameKey() { Name = "" };
 				}
 			}
 			set 

@@ -20,12 +20,9 @@ namespace LanlaNex.Platform.Security.DataManagement
 			table = new SecurityModelDataSet.GroupMembersDataTable();
 			row = (SecurityModelDataSet.GroupMemberRow)table.NewRow();
 		}
-		/// <summary>
-		/// This constructor leaves the table null. The GroupKey and IdentityKey getters read
-		/// table.GroupIdColumn, so they throw on an instance made this way.
-		/// </summary>
 		internal GroupMemberCreationData(SecurityModelDataSet.GroupMemberRow row)
 		{
+			table = (SecurityModelDataSet.GroupMembersDataTable)row.Table;
 			this.row = row;
 		}
 		public GroupMemberCreationData(GroupIdKey groupKey, IdentityIdKey identityKey)

@@ -301,7 +301,7 @@ namespace LanlaNex.Platform.Security.DataManagement
                 }
                 else
                 {
-                    IdentityNameKey key = (IdentityNameKey)LanlaNex.Platform.Security.DataManagement.IdentityKey.Create("");
+                    IdentityNameKey key = new IdentityNameKey() { Name = new IdentityName("") };
                     return ((IdentityNameKey)key);
                 }
             }

@@ -82,6 +82,7 @@ namespace LanlaNex.Platform.Security.DataManagement
             row.DisplayDescription = strDisplayDescription;
             row.DisplayName = strDisplayName;
             row.refnameDescription = srefnameDescription;
+            SetColumnNames();
         }
         #endregion MemberCtor
         #region XmlMetaData
@@ -149,8 +150,8 @@ namespace LanlaNex.Platform.Security.DataManagement
 		}
 
         /// <summary>
-        /// These statics are shared by every instance and are overwritten by each constructor that
-        /// calls SetColumnNames. Every caller writes the same RightsDataTable column names.
+        /// These statics are shared by every instance and are written by every constructor through
+        /// SetColumnNames. Every caller writes the same RightsDataTable column names.
         /// </summary>
         protected static string RightNameColumnName = "";
         protected static string RightIdColumnName = "";
@@ -173,6 +174,7 @@ namespace LanlaNex.Platform.Security.DataManagement
             row.Name = info.GetString("Name");
             row.DisplayDescription = info.GetString("DisplayDescription");
             row.RightId = info.GetString("RightId");
+            SetColumnNames();
         }
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
@@ -250,7 +252,7 @@ namespace LanlaNex.Platform.Security.DataManagement
             {
                 return new RightNameKey(row.Name);
             }
-            return new RightNameKey("");
+            return new RightNameKey() { Name = "" };
         }
         set { row.Name = value.Name; }
     }

@@ -62,8 +62,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 		/// <summary>Constructor</summary>
 		internal RightGrantCreationData(SecurityModelDataSet.RightGrantRow row)
 		{
-			// The table stays null, so the key getters below throw on objects built this way,
-			// including RightGrant built from a row.
+			this.table = (SecurityModelDataSet.RightGrantsDataTable)row.Table;
 			this.row = row;
 		}
 

@@ -315,7 +315,7 @@ public class SecurityAttributeNameKey : SecurityAttributeKey {
     override public LanlaNex.Platform.Storage.KeyValueSet KeyValueSet {
         get {
             string[] keys = new string[KeyNameSet.Length];
-            keys[1] = key2.ToString() + "";
+            keys[0] = key2.ToString() + "";
             return new KeyValueSet(keys);
         }
     }

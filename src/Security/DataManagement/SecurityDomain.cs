@@ -61,7 +61,7 @@
 							if(!row.IsNull(((SecurityModelDataSet.SecurityDomainsDataTable)row.Table).NameColumn.ColumnName))
 								return new SecurityDomainNameKey(row.Name);
 							else
-								return new SecurityDomainNameKey("");
+								return new SecurityDomainNameKey() { Name = "" };
 						}
 						set
 						{
@@ -99,11 +99,8 @@
 							string securityNamespace = String.Format(CultureInfo.InvariantCulture, "{0}:{1}", "security", "urn:www.lanlanex.com/Platform/Security/Authentication/1.0");
 							IConfigurationReader applicationConfigReader = Application.GetConfigurationReader(securityNamespace);
 							XmlNode securityNode = applicationConfigReader.GetConfiguration("security:auth/security:DefaultSecurityDomain");
-							// InnerText is an empty string, not null, when the element has no
-							// text, so an empty setting still goes through
-							// SecurityDomainKey.Create; Invalid is returned only if InnerText
-							// itself is null.
-							if (securityNode.InnerText != null)
+							// A missing DefaultSecurityDomain element gives Invalid.
+							if (securityNode != null)
 							{
 								// The cast throws if Create returns a key type other than
 								// SecurityDomainNameKey.
