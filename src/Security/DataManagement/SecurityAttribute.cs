@@ -36,11 +36,11 @@ namespace LanlaNex.Platform.Security.DataManagement
 		}
 
 		/// <summary>
-		/// The natural key: the attribute type and value.
+		/// The natural key: the attribute type and value; empty strings while they are not set.
 		/// </summary>
 		public SecurityAttributeNameKey SecurityAttributeNameKey
 		{
-			get { return (SecurityAttributeNameKey)SecurityAttributeKey.Create(type, value); }
+			get { return (SecurityAttributeNameKey)SecurityAttributeKey.Create(type ?? new AttributeType("", ""), value ?? ""); }
 			set
 			{
 				type = value.Type;
