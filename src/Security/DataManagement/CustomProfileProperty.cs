@@ -3,7 +3,6 @@ namespace LanlaNex.Platform.Security.DataManagement {
     using System.Xml.Schema;
     using System.ComponentModel;
     using System;
-    using LanlaNex.Platform.Security.OAED;
     using LanlaNex.Platform.Utility;
     using LanlaNex.Platform.Storage;
     
@@ -97,10 +96,8 @@ namespace LanlaNex.Platform.Security.DataManagement {
         /// </summary>
         public IdentityIdKey IdentityKey {
             get {
-                // Reads the same CustomProfileId column as CustomProfilePropertyIdKey, so setting
-                // either key overwrites the other.
-                if (!row.IsNull(((SecurityModelDataSet.CustomProfilePropertiesDataTable)this.row.Table).CustomProfileIdColumn.ColumnName)) {
-                    return (IdentityIdKey)LanlaNex.Platform.Security.DataManagement.IdentityKey.Create(new System.Guid(row.CustomProfileId.ToString()));
+                if (!row.IsNull(((SecurityModelDataSet.CustomProfilePropertiesDataTable)this.row.Table).IdentityIdColumn.ColumnName)) {
+                    return (IdentityIdKey)LanlaNex.Platform.Security.DataManagement.IdentityKey.Create(new System.Guid(row.IdentityId.ToString()));
                 }
                 else {
                     // A null id maps to Identity.InvalidIdentityIdKey here, not to a Guid.Empty
@@ -109,7 +106,7 @@ namespace LanlaNex.Platform.Security.DataManagement {
                 }
             }
             set {
-                row.CustomProfileId = value.Id.ToString();
+                row.IdentityId = value.Id.ToString();
             }
         }
         

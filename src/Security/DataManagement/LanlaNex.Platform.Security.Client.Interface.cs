@@ -12,14 +12,6 @@ using LanlaNex.Platform.Security.DataManagement;
 using LanlaNex.Platform.FeatureManager;
 using LanlaNex.Platform.Utility;
 using LanlaNex.Platform.Exceptions;
-using LanlaNex.Platform.Exceptions.WebMessages;
-using LanlaNex.Platform.Feature.DataManagement;
-using LanlaNex.Platform.Security.Session;
-using LanlaNex.Platform.Security.Validation;
-using LanlaNex.Platform.Serialization;
-using LanlaNex.Platform.Security.MembershipManagement;
-using LanlaNex.Platform.Security.MembershipManagement.DataManagement;
-using LanlaNex.Platform.SubjectAuthorizer;
 
 namespace LanlaNex.Platform.Security.DataManagement
 {
@@ -90,6 +82,7 @@ namespace LanlaNex.Platform.Security.DataManagement
             row.DisplayDescription = strDisplayDescription;
             row.DisplayName = strDisplayName;
             row.refnameDescription = srefnameDescription;
+            SetColumnNames();
         }
         #endregion MemberCtor
         #region XmlMetaData
@@ -157,8 +150,8 @@ namespace LanlaNex.Platform.Security.DataManagement
 		}
 
         /// <summary>
-        /// These statics are shared by every instance and are overwritten by each constructor that
-        /// calls SetColumnNames. Every caller writes the same RightsDataTable column names.
+        /// These statics are shared by every instance and are written by every constructor through
+        /// SetColumnNames. Every caller writes the same RightsDataTable column names.
         /// </summary>
         protected static string RightNameColumnName = "";
         protected static string RightIdColumnName = "";
@@ -181,6 +174,7 @@ namespace LanlaNex.Platform.Security.DataManagement
             row.Name = info.GetString("Name");
             row.DisplayDescription = info.GetString("DisplayDescription");
             row.RightId = info.GetString("RightId");
+            SetColumnNames();
         }
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
@@ -258,7 +252,7 @@ namespace LanlaNex.Platform.Security.DataManagement
             {
                 return new RightNameKey(row.Name);
             }
-            return new RightNameKey("");
+            return new RightNameKey() { Name = "" };
         }
         set { row.Name = value.Name; }
     }
