@@ -290,6 +290,21 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.True(new Group().Equals(new Group()));
         }
 
+    }
+
+    /// <summary>
+    /// Clears the column names that every Right shares, so it runs alone.
+    /// </summary>
+    [CollectionDefinition("RightColumnNames", DisableParallelization = true)]
+    public class RightColumnNamesCollection
+    {
+    }
+
+    [Collection("RightColumnNames")]
+    public class RightColumnNamesTests
+    {
+        static readonly Guid A = new Guid("11111111-1111-1111-1111-111111111111");
+
         /// <summary>
         /// Reaches the column names RightCreationData's constructors share with Right.
         /// </summary>
