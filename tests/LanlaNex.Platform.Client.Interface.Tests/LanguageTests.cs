@@ -1,0 +1,149 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Xml.Serialization;
+using Xunit;
+using LanlaNex.Platform.LanguageManagement;
+
+namespace LanlaNex.Platform.Client.Interface.Tests
+{
+    public class LanguageTests
+    {
+        static readonly Guid LanguageGuid = new Guid("11111111-2222-3333-4444-555555555555");
+        static readonly Guid SortGroupGuid = new Guid("aaaaaaaa-bbbb-cccc-dddd-eeeeeeeeeeee");
+
+        static Language GermanLanguage()
+        {
+            LanguageDataSet.LanguageRow row = new LanguageDataSet().Language.NewLanguageRow();
+            row.LanguageId = LanguageGuid.ToString();
+            row.NativeName = "Deutsch";
+            row.EnglishName = "German";
+            row.CultureName = "de-DE";
+            row.IsDefaultSystemLanguage = "Y";
+            row.UseDerivedName = "N";
+            row.Rank = 3;
+            return new Language(row);
+        }
+
+        static LanguageSortGroup WesternSortGroup()
+        {
+            LanguageDataSet.LanguageSortGroupRow row = new LanguageDataSet().LanguageSortGroup.NewLanguageSortGroupRow();
+            row.LanguageSortGroupId = SortGroupGuid.ToString();
+            row.LanguageSortGroupName = "Western";
+            row.LanguageSortGroupCode = 2;
+            row.LanguageSortGroupValue = "W";
+            row.Description = "Western European";
+            return new LanguageSortGroup(row);
+        }
+
+        static T BinaryRoundTrip<T>(T value)
+        {
+            BinaryFormatter formatter = new BinaryFormatter();
+            using (MemoryStream stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, value);
+                stream.Position = 0;
+                return (T)formatter.Deserialize(stream);
+            }
+        }
+
+        static T XmlRoundTrip<T>(T value)
+        {
+            XmlSerializer serializer = new XmlSerializer(typeof(T));
+            using (StringWriter writer = new StringWriter())
+            {
+                serializer.Serialize(writer, value);
+                using (StringReader reader = new StringReader(writer.ToString()))
+                {
+                    return (T)serializer.Deserialize(reader);
+                }
+            }
+        }
+
+        static void AssertGerman(Language language)
+        {
+            Assert.Equal(LanguageGuid, language.LanguageId);
+            Assert.Equal("Deutsch", language.NativeName);
+            Assert.Equal("German", language.EnglishName);
+            Assert.Equal("de-DE", language.CultureName);
+            Assert.True(language.IsDefaultSystemLanguage);
+            Assert.False(language.UseDerivedName);
+            Assert.Equal(3, language.Rank);
+        }
+
+        static void AssertWestern(LanguageSortGroup group)
+        {
+            Assert.Equal(SortGroupGuid, group.LanguageSortGroupId);
+            Assert.Equal("Western", group.LanguageSortGroupName);
+            Assert.Equal(SortGroup.WesternEuropean, group.LanguageSortGroupCode);
+            Assert.Equal("W", group.LanguageSortGroupValue);
+            Assert.Equal("Western European", group.Description);
+        }
+
+        [Fact]
+        public void LanguageAndSortGroupReadTheirRows()
+        {
+            AssertGerman(GermanLanguage());
+            AssertWestern(WesternSortGroup());
+        }
+
+        [Fact]
+        public void FlagsAndSortGroupCodeMapToTheirColumns()
+        {
+            Language language = GermanLanguage();
+            language.Row.UseDerivedName = "y";
+            Assert.False(language.UseDerivedName);
+            language.IsDefaultSystemLanguage = false;
+            language.UseDerivedName = true;
+            Assert.Equal("N", language.Row.IsDefaultSystemLanguage);
+            Assert.Equal("Y", language.Row.UseDerivedName);
+
+            LanguageSortGroup group = WesternSortGroup();
+            group.LanguageSortGroupCode = SortGroup.JapaneseWesternEuropean;
+            Assert.Equal(3, group.Row.LanguageSortGroupCode);
+        }
+
+        [Fact]
+        public void IdKeysWriteWhereTextAndParameters()
+        {
+            LanguageKey languageKey = LanguageKey.Create(LanguageGuid);
+            Assert.Equal("LanguageId='" + LanguageGuid + "'", languageKey.GetSQLWhere());
+            Assert.Equal("Language", languageKey.GetTablename());
+            BindingParameterKeyCollection parameters = null;
+            string where = languageKey.GetSQLWhereParams(ref parameters);
+            Assert.Single(parameters);
+            Assert.Equal("LanguageId = :" + parameters[0].ParamName, where);
+            Assert.Matches("^p[0-9]+$", parameters[0].ParamName);
+            Assert.Equal("LanguageId", parameters[0].SourceColumnName);
+            Assert.Equal(LanguageGuid.ToString(), parameters[0].Value);
+
+            LanguageSortGroupKey groupKey = LanguageSortGroupKey.Create(SortGroupGuid);
+            Assert.Equal("LanguageSortGroupId='" + SortGroupGuid + "'", groupKey.GetSQLWhere());
+            Assert.Equal("LanguageSortGroup", groupKey.GetTablename());
+            parameters = null;
+            where = groupKey.GetSQLWhereParams(ref parameters);
+            Assert.Equal("LanguageSortGroupId = :" + parameters[0].ParamName, where);
+            Assert.Equal(SortGroupGuid.ToString(), parameters[0].Value);
+
+            Assert.True(LanguageKey.Create(LanguageGuid) == LanguageKey.Create(LanguageGuid));
+            Assert.True(LanguageKey.Create(LanguageGuid) != LanguageKey.Create(SortGroupGuid));
+            Assert.True(LanguageSortGroupKey.Create(SortGroupGuid) == LanguageSortGroupKey.Create(SortGroupGuid));
+            Assert.True(LanguageSortGroupKey.Create(SortGroupGuid) != LanguageSortGroupKey.Create(LanguageGuid));
+        }
+
+        [Fact]
+        public void LanguageAndSortGroupSurviveXmlRoundTrip()
+        {
+            AssertGerman(XmlRoundTrip(GermanLanguage()));
+            AssertWestern(XmlRoundTrip(WesternSortGroup()));
+        }
+
+        [Fact]
+        public void LanguageAndSortGroupSurviveBinaryRoundTrip()
+        {
+            // Needs the deserialization constructors on the types themselves (GAPS C.2).
+            AssertGerman(BinaryRoundTrip(GermanLanguage()));
+            AssertWestern(BinaryRoundTrip(WesternSortGroup()));
+        }
+    }
+}
