@@ -6,6 +6,7 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	/// The configuration parameters of the locking component, read from the application's
 	/// configuration file: LockConfig[@DeleteLock] under the configuration element.
 	/// </summary>
+	[System.Serializable]
 	public class LockConfig
 	{
 		private bool deleteLock;
