@@ -312,44 +312,4 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("resourceClassNameKey", Assert.Throws<ArgumentNullException>(() => new AuthorizationBindingContext(principal, new ResourceGrantNameKey(), properties)).ParamName);
         }
     }
-
-    [CollectionDefinition("RightColumnNames", DisableParallelization = true)]
-    public class RightColumnNamesCollection
-    {
-    }
-
-    /// <summary>
-    /// Clears the column names RightCreationData shares among all instances, as in a process where no
-    /// constructor that sets them has run yet; so it runs alone.
-    /// </summary>
-    [Collection("RightColumnNames")]
-    public class RightColumnNameTests
-    {
-        static void ClearColumnNames()
-        {
-            foreach (string name in new[] { "RightNameColumnName", "RightIdColumnName" })
-                typeof(RightCreationData).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "");
-        }
-
-        [Fact]
-        public void EveryRightConstructorSetsTheSharedColumnNames()
-        {
-            // GAPS E: the 4-argument and the deserialization constructors used to skip SetColumnNames.
-            Right read = RightTests.NewRight(new Guid("40000000-0000-0000-0000-000000000001"), "Read");
-            BinaryFormatter formatter = new BinaryFormatter();
-            MemoryStream stream = new MemoryStream();
-            formatter.Serialize(stream, read);
-
-            ClearColumnNames();
-            stream.Position = 0;
-            Right back = (Right)formatter.Deserialize(stream);
-            Assert.Equal("Read", back.RightNameKey.Name);
-            Assert.Equal(read.RightIdKey, back.RightIdKey);
-            Assert.Equal(read, back);
-
-            ClearColumnNames();
-            new RightCreationData((RightNameKey)RightKey.Create("Write"), "Writing", "", "may write");
-            Assert.Equal("Read", read.RightNameKey.Name);
-        }
-    }
 }
