@@ -29,30 +29,6 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             return row;
         }
 
-        static T BinaryRoundTrip<T>(T value)
-        {
-            BinaryFormatter formatter = new BinaryFormatter();
-            using (MemoryStream stream = new MemoryStream())
-            {
-                formatter.Serialize(stream, value);
-                stream.Position = 0;
-                return (T)formatter.Deserialize(stream);
-            }
-        }
-
-        static T XmlRoundTrip<T>(T value)
-        {
-            XmlSerializer serializer = new XmlSerializer(typeof(T));
-            using (StringWriter writer = new StringWriter())
-            {
-                serializer.Serialize(writer, value);
-                using (StringReader reader = new StringReader(writer.ToString()))
-                {
-                    return (T)serializer.Deserialize(reader);
-                }
-            }
-        }
-
         [Fact]
         public void FeatureBuiltFromKeysCarriesThem()
         {
@@ -169,7 +145,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         {
             Feature feature = new Feature(FullRow());
 
-            Feature back = XmlRoundTrip(feature);
+            Feature back = RoundTrip.Xml(feature);
 
             Assert.Equal(FeatureGuid, back.FeatureID);
             Assert.Equal("Reports", back.Name);
@@ -182,8 +158,8 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("alice", back.LastModified.ModifiedBy);
             Assert.True(back == feature);
 
-            Assert.True(XmlRoundTrip(FeatureKey.Create(FeatureGuid)) == FeatureKey.Create(FeatureGuid));
-            Assert.True(XmlRoundTrip(FeatureKey.Create("Reports")) == FeatureKey.Create("Reports"));
+            Assert.True(RoundTrip.Xml(FeatureKey.Create(FeatureGuid)) == FeatureKey.Create(FeatureGuid));
+            Assert.True(RoundTrip.Xml(FeatureKey.Create("Reports")) == FeatureKey.Create("Reports"));
         }
 
         [Fact]
@@ -191,7 +167,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         {
             Feature feature = new Feature(FullRow());
 
-            Feature back = BinaryRoundTrip(feature);
+            Feature back = RoundTrip.Binary(feature);
 
             Assert.Equal(FeatureGuid, back.FeatureID);
             Assert.Equal("Reports", back.Name);
@@ -199,7 +175,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(1L, back.FeatureActivated);
             Assert.Equal(2L, back.GlobalDefaultEnabledState);
             Assert.True(back == feature);
-            Assert.True(BinaryRoundTrip(FeatureKey.Create("Reports")) == FeatureKey.Create("Reports"));
+            Assert.True(RoundTrip.Binary(FeatureKey.Create("Reports")) == FeatureKey.Create("Reports"));
         }
 
         static FeatureAssignmentDataSet.FeatureAssignmentIdentityRow AssignmentRow()

@@ -112,14 +112,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         {
             HelpControl control = new HelpControl(Row("SaveButton", "de-DE"));
 
-            BinaryFormatter formatter = new BinaryFormatter();
-            HelpControl back;
-            using (MemoryStream stream = new MemoryStream())
-            {
-                formatter.Serialize(stream, control);
-                stream.Position = 0;
-                back = (HelpControl)formatter.Deserialize(stream);
-            }
+            HelpControl back = RoundTrip.Binary(control);
 
             Assert.Equal(ControlGuid, back.HelpControlId);
             Assert.Equal("de-DE", back.Culture);

@@ -19,14 +19,6 @@ namespace LanlaNex.Platform.Client.Interface.Tests
                 Identity.EntityType.User, Identity.StateType.Active);
         }
 
-        static T XmlRoundTrip<T>(T value)
-        {
-            XmlSerializer serializer = new XmlSerializer(typeof(T));
-            StringWriter writer = new StringWriter();
-            serializer.Serialize(writer, value);
-            return (T)serializer.Deserialize(new StringReader(writer.ToString()));
-        }
-
         [Fact]
         public void IdentityKeepsItsNameEnumsAndKeysInItsRow()
         {
@@ -58,7 +50,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         [Fact]
         public void IdentityRoundTripsThroughXml()
         {
-            Identity back = XmlRoundTrip(Alice());
+            Identity back = RoundTrip.Xml(Alice());
 
             Assert.Equal("alice", back.Name);
             Assert.Equal(Identity.AuthenticationMethodType.Windows, back.AuthenticationMethod);
@@ -66,7 +58,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(Identity.StateType.Active, back.State);
             Assert.Equal(AliceId, back.IdentityIdKey.Id);
 
-            IdentityCreationData asCreationData = XmlRoundTrip<IdentityCreationData>(Alice());
+            IdentityCreationData asCreationData = RoundTrip.Xml<IdentityCreationData>(Alice());
             Assert.IsType<Identity>(asCreationData);
             Assert.Equal(AliceId, ((Identity)asCreationData).IdentityIdKey.Id);
         }

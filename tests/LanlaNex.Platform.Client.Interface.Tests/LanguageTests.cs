@@ -36,30 +36,6 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             return new LanguageSortGroup(row);
         }
 
-        static T BinaryRoundTrip<T>(T value)
-        {
-            BinaryFormatter formatter = new BinaryFormatter();
-            using (MemoryStream stream = new MemoryStream())
-            {
-                formatter.Serialize(stream, value);
-                stream.Position = 0;
-                return (T)formatter.Deserialize(stream);
-            }
-        }
-
-        static T XmlRoundTrip<T>(T value)
-        {
-            XmlSerializer serializer = new XmlSerializer(typeof(T));
-            using (StringWriter writer = new StringWriter())
-            {
-                serializer.Serialize(writer, value);
-                using (StringReader reader = new StringReader(writer.ToString()))
-                {
-                    return (T)serializer.Deserialize(reader);
-                }
-            }
-        }
-
         static void AssertGerman(Language language)
         {
             Assert.Equal(LanguageGuid, language.LanguageId);
@@ -134,16 +110,16 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         [Fact]
         public void LanguageAndSortGroupSurviveXmlRoundTrip()
         {
-            AssertGerman(XmlRoundTrip(GermanLanguage()));
-            AssertWestern(XmlRoundTrip(WesternSortGroup()));
+            AssertGerman(RoundTrip.Xml(GermanLanguage()));
+            AssertWestern(RoundTrip.Xml(WesternSortGroup()));
         }
 
         [Fact]
         public void LanguageAndSortGroupSurviveBinaryRoundTrip()
         {
             // Needs the deserialization constructors on the types themselves (GAPS C.2).
-            AssertGerman(BinaryRoundTrip(GermanLanguage()));
-            AssertWestern(BinaryRoundTrip(WesternSortGroup()));
+            AssertGerman(RoundTrip.Binary(GermanLanguage()));
+            AssertWestern(RoundTrip.Binary(WesternSortGroup()));
         }
     }
 }

@@ -57,11 +57,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         {
             Lock original = NewLock(Lock.NeverExpires);
             original.Expiration = new DateTime(2020, 1, 2, 3, 4, 5);
-            MemoryStream stream = new MemoryStream();
-            new BinaryFormatter().Serialize(stream, original);
-            stream.Position = 0;
-
-            Lock back = (Lock)new BinaryFormatter().Deserialize(stream);
+            Lock back = RoundTrip.Binary(original);
 
             Assert.Equal("session-1", back.SessionId);
             Assert.Equal(User, back.UserId);

@@ -22,14 +22,6 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             return (CustomProfilePropertyIdKey)CustomProfilePropertyKey.Create(id);
         }
 
-        static T RoundTrip<T>(T value)
-        {
-            XmlSerializer serializer = new XmlSerializer(typeof(T));
-            StringWriter text = new StringWriter();
-            serializer.Serialize(text, value);
-            return (T)serializer.Deserialize(new StringReader(text.ToString()));
-        }
-
         [Fact]
         public void StandardProfileTravelsAsXml()
         {
@@ -39,7 +31,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             profile.Email = "ada@example.org";
             profile.LastModified = new ModificationInfo { ModificationTime = new DateTime(2024, 3, 4), ModifiedBy = "admin" };
 
-            StandardProfile read = RoundTrip(profile);
+            StandardProfile read = RoundTrip.Xml(profile);
 
             Assert.Equal(IdentityId, read.IdentityIdKey.Id);
             Assert.Equal(IdentityId, read.StandardProfileIdKey.Id);
@@ -69,7 +61,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             CustomProfileStringProperty property = new CustomProfileStringProperty(Property(PropertyId), IdentityOf(IdentityId), "colour");
             property.PropertyValue = "blue";
 
-            CustomProfileStringProperty read = RoundTrip(property);
+            CustomProfileStringProperty read = RoundTrip.Xml(property);
 
             Assert.Equal(PropertyId, read.CustomProfilePropertyIdKey.Id);
             Assert.Equal(IdentityId, read.IdentityKey.Id);
@@ -98,7 +90,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             CustomProfileStreamProperty property = new CustomProfileStreamProperty(Property(PropertyId), IdentityOf(IdentityId), "photo");
             property.PropertyValue = new MemoryStream(new byte[] { 7, 8, 9 });
 
-            CustomProfileStreamProperty read = RoundTrip(property);
+            CustomProfileStreamProperty read = RoundTrip.Xml(property);
 
             Assert.Equal(IdentityId, read.IdentityKey.Id);
             Assert.Equal("photo", read.PropertyName);

@@ -85,11 +85,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             read.DisplayDescription = "may read";
             read.DisplayName = "Reading";
 
-            BinaryFormatter formatter = new BinaryFormatter();
-            MemoryStream stream = new MemoryStream();
-            formatter.Serialize(stream, read);
-            stream.Position = 0;
-            Right back = (Right)formatter.Deserialize(stream);
+            Right back = RoundTrip.Binary(read);
 
             Assert.Equal("Read", back.Name);
             Assert.Equal("may read", back.DisplayDescription);

@@ -53,10 +53,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(new Right[] { read, write }, package.Rights);
             Assert.Equal(new Right[] { write }, package.GetRightsForSecurityDomain(Domain("north")));
 
-            MemoryStream stream = new MemoryStream();
-            new BinaryFormatter().Serialize(stream, package);
-            stream.Position = 0;
-            SecurityPackage copy = (SecurityPackage)new BinaryFormatter().Deserialize(stream);
+            SecurityPackage copy = RoundTrip.Binary(package);
 
             Assert.True(copy.SecurityIdentityPackage.FullyConstructed);
             Assert.Equal(nurse.SecurityAttributeIdKey, copy.SecurityAttributes[0].SecurityAttributeIdKey);
