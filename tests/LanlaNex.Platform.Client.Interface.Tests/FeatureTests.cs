@@ -1,7 +1,4 @@
 using System;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Xml.Serialization;
 using Xunit;
 using LanlaNex.Platform.FeatureManager;
 using LanlaNex.Platform.Security.DataManagement;

@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Xml.Serialization;
 using Xunit;
 using LanlaNex.Platform.Security;
 using LanlaNex.Platform.Security.DataManagement;

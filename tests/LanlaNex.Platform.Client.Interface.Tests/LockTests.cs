@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
 using LanlaNex.Platform.Locking;
 using LanlaNex.Platform.Locking.DataManagement;

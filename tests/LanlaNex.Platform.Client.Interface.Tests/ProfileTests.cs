@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Xml.Serialization;
 using Xunit;
 using LanlaNex.Platform.Security.DataManagement;
 using LanlaNex.Platform.Storage;

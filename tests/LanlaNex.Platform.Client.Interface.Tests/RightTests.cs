@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
-using System.IO;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
-using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
 using LanlaNex.Platform.Security.Client;
 using LanlaNex.Platform.Security.DataManagement;

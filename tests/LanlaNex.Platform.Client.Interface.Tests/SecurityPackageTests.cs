@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
 using SecurityDomainRightMapping = LanlaNex.Platform.Security.Client.SecurityDomainRightMapping;
 using LanlaNex.Platform.Security.DataManagement;
