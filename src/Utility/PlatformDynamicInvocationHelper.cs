@@ -400,7 +400,15 @@ namespace LanlaNex.Platform.Utility
         public static string RetrieveGetEntityMethodNameForEntityName(string entityName)
         {
             ParameterValidator.VerifyString(entityName);            
-            return string.Format(CultureInfo.InvariantCulture,"Get{0}",entityName);
+            if ((entityName == CustomProfileStreamPropertyName) ||
+                (entityName == CustomProfileStringPropertyName))
+            {
+                return "GetCustomProfileProperty";
+            }
+            else
+            {
+                return string.Format(CultureInfo.InvariantCulture,"Get{0}",entityName);
+            }
         }
 
         public static string RetrieveGetAllKeysMethodNameFromEntityName(string entityName)

@@ -20,6 +20,8 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             public BaseKey[] GetAllFeatureKeys() { return AllKeys; }
             public bool[] DoesFeatureListExist(string[] keys) { Got = keys; return new bool[keys.Length]; }
             public bool[] DoesCustomProfilePropertyListExist(string[] keys) { Got = keys; return new bool[] { true }; }
+            public object GetCustomProfileProperty(object key) { Got = key; return "property"; }
+            public object GetCustomProfilePropertyList(string[] keys) { Got = keys; return "properties"; }
             public void UpdateFeature(object feature) { Got = feature; }
             public void UpdateFeatureList(string[] features) { Got = features; }
         }
@@ -69,6 +71,8 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Same(manager.AllKeys, Helper.InvokeGetAllKeys(manager, "Feature", keys));
             Assert.Equal(2, Helper.InvokeDoesEntityExistList(manager, "Feature", keys).Length);
             Assert.Equal(new bool[] { true }, Helper.InvokeDoesEntityExistList(manager, "CustomProfileStreamProperty", keys));
+            Assert.Equal("property", Helper.InvokeManagerGetMethod(manager, "CustomProfileStringProperty", "key"));
+            Assert.Equal("properties", Helper.InvokeManagerGetListMethod(manager, "CustomProfileStreamProperty", keys));
             Helper.InvokeManagerUpdateMethod(manager, "Feature", "changed");
             Assert.Equal("changed", manager.Got);
             Helper.InvokeManagerUpdateListMethod(manager, "Feature", keys);

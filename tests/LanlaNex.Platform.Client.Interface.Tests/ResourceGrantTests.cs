@@ -42,6 +42,10 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(id, ((ResourceGrantIdKey)byId.ResourceGrantKey).Id);
             Assert.Null(byId.ResourceGrantNameKey);
             Assert.Null(byId.PhysicalClassName);
+
+            ResourceGrant back = RoundTrip.Binary(byName);
+            Assert.Equal("ward", Assert.Single(back.InstanceFilters).Name);
+            Assert.Equal("ward", Assert.Single(RoundTrip.Binary(new ResourceGrantCreationData("g", "T", filters, rightGrants)).InstanceFilters).Name);
         }
 
         [Fact]

@@ -89,6 +89,10 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("may read", back.DisplayDescription);
             Assert.Equal(ReadId, back.RightIdKey.Id);
             Assert.Equal("", back.DisplayName);
+
+            RightCreationData unsaved = RoundTrip.Binary(new RightCreationData(RightNameKey("reports.export"), "Export", "", "may export"));
+            Assert.Equal("reports.export", unsaved.Name);
+            Assert.Equal("may export", unsaved.DisplayDescription);
         }
 
         [Fact]

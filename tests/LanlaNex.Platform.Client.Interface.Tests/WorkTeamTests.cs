@@ -22,7 +22,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
 
         static IdentityIdKey IdentityIdKey(Guid id) { return (IdentityIdKey)IdentityKey.Create(id); }
 
-        static void AssertParams(BaseKey key, params string[] columnsAndValues)
+        internal static void AssertParams(BaseKey key, params string[] columnsAndValues)
         {
             BindingParameterKeyCollection parameters = null;
             string where = key.GetSQLWhereParams(ref parameters);
@@ -246,6 +246,8 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(2, children.Length);
             Assert.Equal("(IdentityId = " + IdentityId + ")", children[0].ToString());
             Assert.Equal("(IdentityId = " + AssignmentId + ")", children[1].ToString());
+            WorkTeamIdentityIdKeysContainer back = (WorkTeamIdentityIdKeysContainer)RoundTrip.Xml<WorkTeamIdentityAssignmentContainer>(members);
+            Assert.Equal(AssignmentId, back.IdentityKeys[1].Id);
 
             IdentityWorkTeamsContainer teams = new IdentityWorkTeamsContainer
             {

@@ -423,6 +423,32 @@ namespace LanlaNex.Platform.Locking.DataManagement
 		return whereClause;
 	}
 
+	/// <summary>
+	/// Binds each column to the value after it, joined with AND, one parameter per column. A null
+	/// collection is replaced through the ref argument, as in GetSQLWhereParams.
+	/// </summary>
+	protected string ClausePartsParam( ref BindingParameterKeyCollection paramColl, params string[] columnsAndValues )
+	{
+		if ( paramColl == null )
+		{
+			paramColl = new BindingParameterKeyCollection();
+		}
+
+		string whereClause = "";
+		for ( int i = 0; i < columnsAndValues.Length; i += 2 )
+		{
+			BindingParameterKey bpk;
+			if ( i > 0 )
+			{
+				whereClause += " AND ";
+			}
+			whereClause += this.ClausePartParam( columnsAndValues[i], columnsAndValues[i + 1], out bpk );
+			paramColl.Add( bpk );
+		}
+
+		return whereClause;
+	}
+
 		#region Private Data
 		protected System.Guid lockId;
 		protected string sessionId;
@@ -588,6 +614,18 @@ namespace LanlaNex.Platform.Locking.DataManagement
 
 		return whereClause;
 	}
+
+	/// <summary>
+	/// Bound-parameter form of GetSQLWhere: the same columns, in the same order.
+	/// </summary>
+	public override string GetSQLWhereParams( ref BindingParameterKeyCollection paramColl )
+	{
+		LockDataSet lockDS = new LockDataSet();
+		return this.ClausePartsParam( ref paramColl,
+			lockDS.Locks.SessionIdColumn.ToString(), sessionId,
+			lockDS.Locks.UserIdColumn.ToString(), userId.ToString(),
+			this.ObjectIdKey.ToColumn(), this.ObjectIdKey.ToValue() );
+	}
 }
 }
 
@@ -629,6 +667,15 @@ namespace LanlaNex.Platform.Locking.DataManagement
 		whereClause += this.ClausePart( lockDS.Locks.SessionIdColumn.ToString(), sessionId );
 
 		return whereClause;
+	}
+
+	/// <summary>
+	/// Bound-parameter form of GetSQLWhere: the same columns, in the same order.
+	/// </summary>
+	public override string GetSQLWhereParams( ref BindingParameterKeyCollection paramColl )
+	{
+		LockDataSet lockDS = new LockDataSet();
+		return this.ClausePartsParam( ref paramColl, lockDS.Locks.SessionIdColumn.ToString(), sessionId );
 	}
 }
 }
@@ -674,6 +721,15 @@ namespace LanlaNex.Platform.Locking.DataManagement
 
 		return whereClause;
 	}
+
+	/// <summary>
+	/// Bound-parameter form of GetSQLWhere: the same columns, in the same order.
+	/// </summary>
+	public override string GetSQLWhereParams( ref BindingParameterKeyCollection paramColl )
+	{
+		LockDataSet lockDS = new LockDataSet();
+		return this.ClausePartsParam( ref paramColl, lockDS.Locks.UserIdColumn.ToString(), userId.ToString() );
+	}
 }
 }
 
@@ -718,6 +774,17 @@ namespace LanlaNex.Platform.Locking.DataManagement
 
 		return whereClause;
 	}
+
+	/// <summary>
+	/// Bound-parameter form of GetSQLWhere: the same columns, in the same order.
+	/// </summary>
+	public override string GetSQLWhereParams( ref BindingParameterKeyCollection paramColl )
+	{
+		LockDataSet lockDS = new LockDataSet();
+		return this.ClausePartsParam( ref paramColl,
+			lockDS.Locks.SessionIdColumn.ToString(), sessionId,
+			lockDS.Locks.UserIdColumn.ToString(), userId.ToString() );
+	}
 }
 }
 
@@ -759,6 +826,15 @@ namespace LanlaNex.Platform.Locking.DataManagement
 
 		return whereClause;
 	}
+
+	/// <summary>
+	/// Bound-parameter form of GetSQLWhere: the same columns, in the same order.
+	/// </summary>
+	public override string GetSQLWhereParams( ref BindingParameterKeyCollection paramColl )
+	{
+		LockDataSet lockDS = new LockDataSet();
+		return this.ClausePartsParam( ref paramColl, lockDS.Locks.LockTypeColumn.ToString(), this.LockType );
+	}
 }
 }
 
@@ -799,6 +875,15 @@ namespace LanlaNex.Platform.Locking.DataManagement
 		whereClause += this.ClausePart( lockDS.Locks.ObjectTypeColumn.ToString(), this.ObjectType );
 
 		return whereClause;
+	}
+
+	/// <summary>
+	/// Bound-parameter form of GetSQLWhere: the same columns, in the same order.
+	/// </summary>
+	public override string GetSQLWhereParams( ref BindingParameterKeyCollection paramColl )
+	{
+		LockDataSet lockDS = new LockDataSet();
+		return this.ClausePartsParam( ref paramColl, lockDS.Locks.ObjectTypeColumn.ToString(), this.ObjectType );
 	}
 }
 }
@@ -915,6 +1000,17 @@ namespace LanlaNex.Platform.Locking.DataManagement
 		whereClause += ClausePart( lockDS.Locks.ObjectTypeColumn.ToString(), this.ObjectType );
 
 		return whereClause;
+	}
+
+	/// <summary>
+	/// Bound-parameter form of GetSQLWhere: the same columns, in the same order.
+	/// </summary>
+	public override string GetSQLWhereParams( ref BindingParameterKeyCollection paramColl )
+	{
+		LockDataSet lockDS = new LockDataSet();
+		return this.ClausePartsParam( ref paramColl,
+			this.ObjectIdKey.ToColumn(), this.ObjectIdKey.ToValue(),
+			lockDS.Locks.ObjectTypeColumn.ToString(), this.ObjectType );
 	}
 }
 }

@@ -11,6 +11,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 	[XmlInclude(typeof(IdentityWorkTeamIdentitiesContainer))]
 	[XmlInclude(typeof(WorkTeamWorkTeamIdentitiesContainer))]
 	[XmlInclude(typeof(IdentityWorkTeamIdKeysContainer))]
+	[XmlInclude(typeof(WorkTeamIdentityIdKeysContainer))]
 	public abstract class WorkTeamIdentityAssignmentContainer  : IRelationshipContainer
 	{
         #region MUST Implement Abstract Properties
@@ -48,6 +49,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 		#endregion
 	}
 
+	[XmlType("WorkTeamIdentityIdKeysContainer", Namespace="urn:www.lanlanex.com/Platform/WorkTeams/WorkTeamIdentityAssignmentManager/1.0")]
 	public class WorkTeamIdentityIdKeysContainer : WorkTeamIdentityAssignmentContainer
 	{
 		public WorkTeamIdKey WorkTeamKey;

@@ -183,7 +183,7 @@ namespace LanlaNex.Platform.Security.DataManagement
             // A null description is written as "", so GetString on the reading side gets a string.
             // After a round trip the value is "" rather than DBNull.
             info.AddValue("DisplayDescription", row.IsDisplayDescriptionNull() ? "" : row.DisplayDescription);
-            info.AddValue("RightId", row.RightId);
+            info.AddValue("RightId", row.IsRightIdNull() ? null : row.RightId);
         }
         private void SetColumnNames()
         {
@@ -369,6 +369,7 @@ namespace LanlaNex.Platform.Security.DataManagement
     /// <summary>
     /// General information about a condition supported by this service.  A condition is a point of cross reference between an attribute name on an instance and a value.
     /// </summary>
+    [Serializable]
     public class InstanceFilter
     {
         private string name;
