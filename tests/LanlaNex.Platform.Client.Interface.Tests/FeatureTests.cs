@@ -76,22 +76,11 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("FeatureId='" + FeatureGuid + "'", idKey.GetSQLWhere());
             Assert.Equal("Feature", idKey.GetTablename());
             Assert.Equal("FeatureId", idKey.GetPrimaryKey());
-            BindingParameterKeyCollection parameters = null;
-            string where = idKey.GetSQLWhereParams(ref parameters);
-            Assert.Single(parameters);
-            Assert.Equal("FeatureId = :" + parameters[0].ParamName, where);
-            Assert.Matches("^p[0-9]+$", parameters[0].ParamName);
-            Assert.Equal("FeatureId", parameters[0].SourceColumnName);
-            Assert.Equal(FeatureGuid.ToString(), parameters[0].Value);
+            BoundParameters.AssertBinds(idKey, "FeatureId", FeatureGuid);
 
             // The name key filters on the Name column (GAPS E).
             Assert.Equal("Name='O''Brien'", FeatureKey.Create("O'Brien").GetSQLWhere());
-            parameters = null;
-            where = FeatureKey.Create("Reports").GetSQLWhereParams(ref parameters);
-            Assert.Single(parameters);
-            Assert.Equal("Name = :" + parameters[0].ParamName, where);
-            Assert.Equal("Name", parameters[0].SourceColumnName);
-            Assert.Equal("Reports", parameters[0].Value);
+            BoundParameters.AssertBinds(FeatureKey.Create("Reports"), "Name", "Reports");
             Assert.Equal(new[] { "Reports" }, FeatureKey.Create("Reports").KeyValueSet.KeyValues);
 
             Assert.Throws<ArgumentNullException>(() => FeatureKey.Create(""));
@@ -250,14 +239,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(IdentityGuid + "-" + FeatureGuid, groupKey.ToString());
             Assert.Equal(new[] { IdentityGuid.ToString(), FeatureGuid.ToString() }, groupKey.KeyValueSet.KeyValues);
 
-            BindingParameterKeyCollection parameters = null;
-            string where = groupKey.GetSQLWhereParams(ref parameters);
-            Assert.Equal(2, parameters.Count);
-            Assert.Equal("IdentityId = :" + parameters[0].ParamName + " AND FeatureId = :" + parameters[1].ParamName, where);
-            Assert.Equal("IdentityId", parameters[0].SourceColumnName);
-            Assert.Equal(IdentityGuid.ToString(), parameters[0].Value);
-            Assert.Equal("FeatureId", parameters[1].SourceColumnName);
-            Assert.Equal(FeatureGuid.ToString(), parameters[1].Value);
+            BoundParameters.AssertBinds(groupKey, "IdentityId", IdentityGuid, "FeatureId", FeatureGuid);
 
             // Name keys nest their own clauses, the feature one on Name (GAPS E).
             Assert.Equal("Name='bob' AND Name='Reports'",

@@ -68,20 +68,8 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("O'Brien-en-US", nameKey.ToString());
             Assert.Equal(new[] { "O'Brien", "en-US" }, nameKey.KeyValueSet.KeyValues);
 
-            BindingParameterKeyCollection parameters = null;
-            string where = HelpControlKey.Create("SaveButton", "en-US").GetSQLWhereParams(ref parameters);
-            Assert.Equal(2, parameters.Count);
-            Assert.Equal("Name = :" + parameters[0].ParamName + " AND Culture = :" + parameters[1].ParamName, where);
-            Assert.Matches("^p[0-9]+$", parameters[0].ParamName);
-            Assert.Equal("Name", parameters[0].SourceColumnName);
-            Assert.Equal("SaveButton", parameters[0].Value);
-            Assert.Equal("Culture", parameters[1].SourceColumnName);
-            Assert.Equal("en-US", parameters[1].Value);
-
-            parameters = null;
-            where = idKey.GetSQLWhereParams(ref parameters);
-            Assert.Equal("HelpControlID = :" + parameters[0].ParamName, where);
-            Assert.Equal(ControlGuid.ToString(), parameters[0].Value);
+            BoundParameters.AssertBinds(HelpControlKey.Create("SaveButton", "en-US"), "Name", "SaveButton", "Culture", "en-US");
+            BoundParameters.AssertBinds(idKey, "HelpControlID", ControlGuid);
         }
 
         [Fact]

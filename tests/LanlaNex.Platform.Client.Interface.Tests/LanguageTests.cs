@@ -82,21 +82,12 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             LanguageKey languageKey = LanguageKey.Create(LanguageGuid);
             Assert.Equal("LanguageId='" + LanguageGuid + "'", languageKey.GetSQLWhere());
             Assert.Equal("Language", languageKey.GetTablename());
-            BindingParameterKeyCollection parameters = null;
-            string where = languageKey.GetSQLWhereParams(ref parameters);
-            Assert.Single(parameters);
-            Assert.Equal("LanguageId = :" + parameters[0].ParamName, where);
-            Assert.Matches("^p[0-9]+$", parameters[0].ParamName);
-            Assert.Equal("LanguageId", parameters[0].SourceColumnName);
-            Assert.Equal(LanguageGuid.ToString(), parameters[0].Value);
+            BoundParameters.AssertBinds(languageKey, "LanguageId", LanguageGuid);
 
             LanguageSortGroupKey groupKey = LanguageSortGroupKey.Create(SortGroupGuid);
             Assert.Equal("LanguageSortGroupId='" + SortGroupGuid + "'", groupKey.GetSQLWhere());
             Assert.Equal("LanguageSortGroup", groupKey.GetTablename());
-            parameters = null;
-            where = groupKey.GetSQLWhereParams(ref parameters);
-            Assert.Equal("LanguageSortGroupId = :" + parameters[0].ParamName, where);
-            Assert.Equal(SortGroupGuid.ToString(), parameters[0].Value);
+            BoundParameters.AssertBinds(groupKey, "LanguageSortGroupId", SortGroupGuid);
 
             Assert.True(LanguageKey.Create(LanguageGuid) == LanguageKey.Create(LanguageGuid));
             Assert.True(LanguageKey.Create(LanguageGuid) != LanguageKey.Create(SortGroupGuid));

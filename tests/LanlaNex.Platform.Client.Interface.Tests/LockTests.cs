@@ -144,13 +144,13 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("42", parameters[1].Value);
 
             string user = User.ToString();
-            WorkTeamTests.AssertParams(new LockKeyKey("S-77", User, ObjectIdKey.Create(Obj)), "SessionId", "S-77", "UserId", user, "OBJECT_ID_GUID", Obj.ToString());
-            WorkTeamTests.AssertParams(new LockSessionKey("S-77"), "SessionId", "S-77");
-            WorkTeamTests.AssertParams(new LockUserKey((IdentityIdKey)IdentityKey.Create(User)), "UserId", user);
-            WorkTeamTests.AssertParams(new LockSessionUserKey("S-77", User), "SessionId", "S-77", "UserId", user);
-            WorkTeamTests.AssertParams(new LockTypeKey("Write"), "LockType", "Write");
-            WorkTeamTests.AssertParams(new LockObjectTypeKey("Document"), "ObjectType", "Document");
-            WorkTeamTests.AssertParams(new LockObjectIdTypeKey(ObjectIdKey.Create(42), "Document"), "OBJECT_ID_INT", "42", "ObjectType", "Document");
+            BoundParameters.AssertBinds(new LockKeyKey("S-77", User, ObjectIdKey.Create(Obj)), "SessionId", "S-77", "UserId", user, "OBJECT_ID_GUID", Obj.ToString());
+            BoundParameters.AssertBinds(new LockSessionKey("S-77"), "SessionId", "S-77");
+            BoundParameters.AssertBinds(new LockUserKey((IdentityIdKey)IdentityKey.Create(User)), "UserId", user);
+            BoundParameters.AssertBinds(new LockSessionUserKey("S-77", User), "SessionId", "S-77", "UserId", user);
+            BoundParameters.AssertBinds(new LockTypeKey("Write"), "LockType", "Write");
+            BoundParameters.AssertBinds(new LockObjectTypeKey("Document"), "ObjectType", "Document");
+            BoundParameters.AssertBinds(new LockObjectIdTypeKey(ObjectIdKey.Create(42), "Document"), "OBJECT_ID_INT", "42", "ObjectType", "Document");
         }
 
         [Fact]

@@ -15,27 +15,6 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         static readonly Guid B = new Guid("22222222-2222-2222-2222-222222222222");
         static readonly Guid C = new Guid("33333333-3333-3333-3333-333333333333");
 
-        /// <summary>
-        /// Asserts the bound form of a key: the clause, with {0}, {1}… standing for the parameter
-        /// names, and each parameter's column and value, in order.
-        /// </summary>
-        static void AssertBound(BaseKey key, string clause, params object[] columnsAndValues)
-        {
-            BindingParameterKeyCollection parameters = null;
-            string text = key.GetSQLWhereParams(ref parameters);
-
-            Assert.Equal(columnsAndValues.Length / 2, parameters.Count);
-            object[] names = new object[parameters.Count];
-            for (int i = 0; i < parameters.Count; i++)
-            {
-                Assert.Matches(@"^p\d+$", parameters[i].ParamName);
-                Assert.Equal(columnsAndValues[2 * i], parameters[i].SourceColumnName);
-                Assert.Equal(columnsAndValues[2 * i + 1].ToString(), parameters[i].Value);
-                names[i] = parameters[i].ParamName;
-            }
-            Assert.Equal(string.Format(clause, names), text);
-        }
-
         [Fact]
         public void IdKeysLookUpTheirRowByPrimaryKey()
         {
@@ -59,7 +38,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
                 Assert.Equal(c.table, c.key.GetTablename());
                 Assert.Equal(c.column, c.key.GetPrimaryKey());
                 Assert.Equal(c.column + "='" + A + "'", c.key.GetSQLWhere());
-                AssertBound(c.key, c.column + " = :{0}", c.column, A);
+                BoundParameters.AssertBinds(c.key, c.column, A);
                 Assert.Equal(A.ToString(), c.key.ToString());
             }
         }
@@ -87,7 +66,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
                 Assert.Equal("O'Brien", key.ToString());
                 Assert.Equal(new KeyNameSet(c.column), key.KeyNameSet);
                 Assert.Equal(new KeyValueSet("O'Brien"), key.KeyValueSet);
-                AssertBound(c.create("ann"), c.column + " = :{0}", c.column, "ann");
+                BoundParameters.AssertBinds(c.create("ann"), c.column, "ann");
             }
         }
 
@@ -98,7 +77,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("GroupMembers", member.GetTablename());
             Assert.Equal("GroupMemberId", member.GetPrimaryKey());
             Assert.Equal("IdentityId='" + A + "' AND GroupId='" + B + "'", member.GetSQLWhere());
-            AssertBound(member, "IdentityId = :{0} AND GroupId = :{1}", "IdentityId", A, "GroupId", B);
+            BoundParameters.AssertBinds(member, "IdentityId", A, "GroupId", B);
             Assert.Equal(new KeyNameSet(new[] { "IdentityId", "GroupId" }), member.KeyNameSet);
             Assert.Equal(new KeyValueSet(new[] { A.ToString(), B.ToString() }), member.KeyValueSet);
             Assert.Equal(A + "-" + B, member.ToString());
@@ -107,7 +86,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("RightGrants", grant.GetTablename());
             Assert.Equal("RightGrantId", grant.GetPrimaryKey());
             Assert.Equal("SecurityAttributeId='" + A + "' AND RightId='" + B + "'", grant.GetSQLWhere());
-            AssertBound(grant, "SecurityAttributeId = :{0} AND RightId = :{1}", "SecurityAttributeId", A, "RightId", B);
+            BoundParameters.AssertBinds(grant, "SecurityAttributeId", A, "RightId", B);
             Assert.Equal(new KeyNameSet(new[] { "SecurityAttributeId", "RightId" }), grant.KeyNameSet);
             Assert.Equal(new KeyValueSet(new[] { A.ToString(), B.ToString() }), grant.KeyValueSet);
 
@@ -115,8 +94,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("CustomProfileProperties", property.GetTablename());
             Assert.Equal("CustomProfileId", property.GetPrimaryKey());
             Assert.Equal("IdentityId='" + A + "' AND PropertyName='O''Brien'", property.GetSQLWhere());
-            AssertBound(CustomProfilePropertyKey.Create(IdentityKey.Create(A), "color"),
-                "IdentityId = :{0} AND PropertyName = :{1}", "IdentityId", A, "PropertyName", "color");
+            BoundParameters.AssertBinds(CustomProfilePropertyKey.Create(IdentityKey.Create(A), "color"), "IdentityId", A, "PropertyName", "color");
             Assert.Equal(new KeyNameSet(new[] { "IdentityId", "PropertyName" }), property.KeyNameSet);
             Assert.Equal(new KeyValueSet(new[] { A.ToString(), "O'Brien" }), property.KeyValueSet);
         }
@@ -131,8 +109,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("SecurityAttributes", key.GetTablename());
             Assert.Equal("SecurityAttributeId", key.GetPrimaryKey());
             Assert.Equal("AttributeName='role' AND AttributeNamespace='urn:x' AND Value='O''Brien'", key.GetSQLWhere());
-            AssertBound(SecurityAttributeKey.Create(role, "admin"),
-                "AttributeName = :{0} AND AttributeNamespace = :{1} AND Value = :{2}",
+            BoundParameters.AssertBinds(SecurityAttributeKey.Create(role, "admin"),
                 "AttributeName", "role", "AttributeNamespace", "urn:x", "Value", "admin");
             Assert.Equal(new KeyNameSet("Value"), key.KeyNameSet);
             // GAPS E: SecurityAttributeKey.cs:318 wrote keys[1] into a one-element array.

@@ -57,14 +57,8 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         {
             Assert.Equal("Name='O''Brien'", Key("O'Brien").GetSQLWhere());
 
-            LanlaNex.Platform.BindingParameterKeyCollection parameters = null;
             SessionNameKey key = Key("s1");
-            string clause = key.GetSQLWhereParams(ref parameters);
-            LanlaNex.Platform.BindingParameterKey parameter = Assert.Single(parameters);
-
-            Assert.Equal("Name = :" + parameter.ParamName, clause);
-            Assert.Equal("Name", parameter.SourceColumnName);
-            Assert.Equal("s1", parameter.Value);
+            BoundParameters.AssertBinds(key, "Name", "s1");
             Assert.Equal(new[] { "s1" }, key.KeyValueSet.KeyValues);
             Assert.Equal(new[] { "Name" }, key.KeyNameSet.KeyNames);
         }

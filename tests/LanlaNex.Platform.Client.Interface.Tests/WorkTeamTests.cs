@@ -22,22 +22,6 @@ namespace LanlaNex.Platform.Client.Interface.Tests
 
         static IdentityIdKey IdentityIdKey(Guid id) { return (IdentityIdKey)IdentityKey.Create(id); }
 
-        internal static void AssertParams(BaseKey key, params string[] columnsAndValues)
-        {
-            BindingParameterKeyCollection parameters = null;
-            string where = key.GetSQLWhereParams(ref parameters);
-            Assert.Equal(columnsAndValues.Length / 2, parameters.Count);
-            string expected = "";
-            for (int i = 0; i < parameters.Count; i++)
-            {
-                Assert.Equal(columnsAndValues[2 * i], parameters[i].SourceColumnName);
-                Assert.Equal(columnsAndValues[2 * i + 1], parameters[i].Value);
-                Assert.Matches("^p[0-9]+$", parameters[i].ParamName);
-                expected += (i > 0 ? " AND " : "") + columnsAndValues[2 * i] + " = :" + parameters[i].ParamName;
-            }
-            Assert.Equal(expected, where);
-        }
-
         static WorkTeam Team(Guid id, string name)
         {
             WorkTeam team = new WorkTeam();
@@ -125,13 +109,13 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         {
             WorkTeamKey idKey = WorkTeamKey.Create(TeamId);
             Assert.Equal("WorkTeamId='" + TeamId + "'", idKey.GetSQLWhere());
-            AssertParams(idKey, "WorkTeamId", TeamId.ToString());
+            BoundParameters.AssertBinds(idKey, "WorkTeamId", TeamId.ToString());
             Assert.Equal("WorkTeams", idKey.GetTablename());
             Assert.Equal("WorkTeamId", idKey.GetPrimaryKey());
 
             WorkTeamKey nameKey = WorkTeamKey.Create("O'Brien");
             Assert.Equal("Name='O''Brien'", nameKey.GetSQLWhere());
-            AssertParams(nameKey, "Name", "O''Brien");
+            BoundParameters.AssertBinds(nameKey, "Name", "O''Brien");
             Assert.Equal(new KeyValueSet("O'Brien"), nameKey.KeyValueSet);
 
             Assert.Throws<ArgumentNullException>(() => WorkTeamKey.Create(""));
@@ -184,7 +168,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             WorkTeamIdentityAssignmentWorkTeamIdentityKey key = assignment.WorkTeamIdentityAssignmentWorkTeamIdentityKey;
 
             Assert.Equal("WorkTeamId='" + TeamId + "' AND IdentityId='" + IdentityId + "'", key.GetSQLWhere());
-            AssertParams(key, "WorkTeamId", TeamId.ToString(), "IdentityId", IdentityId.ToString());
+            BoundParameters.AssertBinds(key, "WorkTeamId", TeamId.ToString(), "IdentityId", IdentityId.ToString());
             Assert.Equal(TeamId + "-" + IdentityId, key.ToString());
             Assert.Equal(new KeyValueSet(new[] { TeamId.ToString(), IdentityId.ToString() }), key.KeyValueSet);
 
@@ -221,7 +205,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         {
             WorkTeamIdentityAssignmentKey key = WorkTeamIdentityAssignmentKey.Create(AssignmentId);
             Assert.Equal("IdentityWorkTeamId='" + AssignmentId + "'", key.GetSQLWhere());
-            AssertParams(key, "IdentityWorkTeamId", AssignmentId.ToString());
+            BoundParameters.AssertBinds(key, "IdentityWorkTeamId", AssignmentId.ToString());
             Assert.Equal("WorkTeamIdentities", key.GetTablename());
 
             WorkTeamIdentityAssignment assignment = new WorkTeamIdentityAssignment(TeamKey(AssignmentId), TeamKey(TeamId), IdentityIdKey(IdentityId));
@@ -313,12 +297,12 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         {
             WorkTeamBusinessObjectAssignmentKey idKey = WorkTeamBusinessObjectAssignmentKey.Create(AssignmentId);
             Assert.Equal("WorkTeamBusinessObjectId='" + AssignmentId + "'", idKey.GetSQLWhere());
-            AssertParams(idKey, "WorkTeamBusinessObjectId", AssignmentId.ToString());
+            BoundParameters.AssertBinds(idKey, "WorkTeamBusinessObjectId", AssignmentId.ToString());
             Assert.Equal("WorkTeamBusinessObjects", idKey.GetTablename());
 
             WorkTeamBusinessObjectAssignmentKey pairKey = WorkTeamBusinessObjectAssignmentKey.Create(TeamKey(TeamId), ObjectId);
             Assert.Equal("WorkTeamId='" + TeamId + "' AND BusinessObjectId='" + ObjectId + "'", pairKey.GetSQLWhere());
-            AssertParams(pairKey, "WorkTeamId", TeamId.ToString(), "BusinessObjectId", ObjectId.ToString());
+            BoundParameters.AssertBinds(pairKey, "WorkTeamId", TeamId.ToString(), "BusinessObjectId", ObjectId.ToString());
             Assert.Equal(TeamId + "-" + ObjectId, pairKey.ToString());
             Assert.Equal(new KeyValueSet(new[] { TeamId.ToString(), ObjectId.ToString() }), pairKey.KeyValueSet);
 
@@ -336,7 +320,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         {
             BusinessObjectKey key = BusinessObjectKey.Create(ObjectId);
             Assert.Equal("BusinessObjectId='" + ObjectId + "'", key.GetSQLWhere());
-            AssertParams(key, "BusinessObjectId", ObjectId.ToString());
+            BoundParameters.AssertBinds(key, "BusinessObjectId", ObjectId.ToString());
             Assert.Equal("WorkTeamBusinessObjects", key.GetTablename());
 
             Assert.True(key == BusinessObjectKey.Create(ObjectId));
