@@ -107,7 +107,7 @@ namespace LanlaNex.Platform
             }
             else
             {
-                bpk.Value = StringEscapeUtilities.EscapeString(objValue.ToString(), EscapeMode.SqlServer);
+                bpk.Value = objValue.ToString();
             }
 
             //This is for easy formatting so we don't have to count brackets or else

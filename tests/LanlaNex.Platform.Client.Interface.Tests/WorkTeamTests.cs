@@ -115,7 +115,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
 
             WorkTeamKey nameKey = WorkTeamKey.Create("O'Brien");
             Assert.Equal("Name='O''Brien'", nameKey.GetSQLWhere());
-            BoundParameters.AssertBinds(nameKey, "Name", "O''Brien");
+            BoundParameters.AssertBinds(nameKey, "Name", "O'Brien");
             Assert.Equal(new KeyValueSet("O'Brien"), nameKey.KeyValueSet);
 
             Assert.Throws<ArgumentNullException>(() => WorkTeamKey.Create(""));
