@@ -82,9 +82,8 @@ namespace LanlaNex.Platform.FeatureManager {
 			[EditorBrowsable(EditorBrowsableState.Never)]
       public override LanlaNex.Platform.Storage.KeyValueSet KeyValueSet {
         get {
-          // Built from the column name, not from the id, so every FeatureAssignmentIdKey yields
-          // the same value set whatever its Guid.
-          return new KeyValueSet(FeatureAssignmentKey.PrimaryKey());
+          // Built from the id, so each FeatureAssignmentIdKey yields a value set for its Guid.
+          return new KeyValueSet(id.ToString());
         }
       }
 
