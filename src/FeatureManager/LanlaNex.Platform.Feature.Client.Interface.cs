@@ -152,7 +152,7 @@ namespace LanlaNex.Platform.FeatureManager
 		{
 			get
 			{
-				return new KeyValueSet(PrimaryKey());
+				return new KeyValueSet(id.ToString());
 			}
 		}
 		internal FeatureIdKey(Guid id)
