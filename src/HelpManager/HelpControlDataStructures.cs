@@ -150,13 +150,16 @@ namespace LanlaNex.Platform.HelpManager {
 		/// <param name="info">Holds the object data to be deserialized.</param>
 		/// <param name="context">Defines the source of the transmission.</param>
 		protected HelpControlCreationData ( SerializationInfo info, StreamingContext context ) {
-			// Only the id, culture and file name are restored; Name is not among the serialized
-			// values and stays null after deserialization.
+			// The id, culture and file name are always restored; Name is restored when present
+			// and otherwise stays null after deserialization.
 			this.table = new HelpControlDataSet.HelpControlDataTable();
 			this.row = (HelpControlDataSet.HelpControlRow) this.table.NewRow();
 			this.row.HelpControlID = info.GetString( "HelpControlID" );
 			this.row.Culture = info.GetString( "Culture" );
 			this.row.FileName = info.GetString( "FileName" );
+			foreach( SerializationEntry entry in info ) {
+				if( entry.Name == "Name" ) { this.row.Name = (string) entry.Value; }
+			}
 		}
 		
 		/// <summary>
@@ -170,6 +173,7 @@ namespace LanlaNex.Platform.HelpManager {
 			info.AddValue( "HelpControlID", this.row.HelpControlID );
 			info.AddValue( "Culture", this.row.Culture );
 			info.AddValue( "FileName", this.row.FileName );
+			info.AddValue( "Name", this.Name );
 		}
 		#endregion methods
 	}
