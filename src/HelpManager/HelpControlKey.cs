@@ -223,8 +223,8 @@ namespace LanlaNex.Platform.HelpManager
         { 
             get
             {
-                // This passes the column name rather than the key value.
-                return new KeyValueSet(HelpControlKey.PrimaryKey());
+                // This passes the key value.
+                return new KeyValueSet(id.ToString());
             }
         }
         #endregion
