@@ -29,9 +29,11 @@ namespace LanlaNex.Platform.Locking
 			get
 			{
 				SystemProperty p = settings.GetProperty("Lock.Expires");
-				// A missing property or a "NeverExpires" value is not handled here; TimeSpan.Parse
-				// throws on non-TimeSpan text, so callers should compare with LockNeverExpires
-				// first.
+				// A missing property or a "NeverExpires" value is reported as TimeSpan.MaxValue.
+				if (p == null || p.PropertyValue == null || p.PropertyValue == LockSystemSettings.NeverExpires)
+				{
+					return TimeSpan.MaxValue;
+				}
 				return TimeSpan.Parse(p.PropertyValue);
 			}
 		}

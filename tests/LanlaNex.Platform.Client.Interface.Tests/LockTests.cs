@@ -223,18 +223,18 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         }
 
         [Fact]
-        public void NeverExpiresOrAMissingSettingIsNoTimeSpan()
+        public void NeverExpiresOrAMissingSettingIsTheLongestTimeSpan()
         {
             ConfigurationFile.With(Settings("NeverExpires"), () =>
             {
                 LockSystemSettings settings = new LockSystemSettings();
                 Assert.Equal(settings.LockNeverExpires,
                     new LanlaNex.Platform.Configuration.SystemSettings("LockManagement").GetProperty("Lock.Expires").PropertyValue);
-                Assert.Throws<FormatException>(() => settings.Expiration);
+                Assert.Equal(TimeSpan.MaxValue, settings.Expiration);
             });
             ConfigurationFile.With("<configuration />", () =>
             {
-                Assert.Throws<ArgumentNullException>(() => new LockSystemSettings().Expiration);
+                Assert.Equal(TimeSpan.MaxValue, new LockSystemSettings().Expiration);
             });
         }
 
