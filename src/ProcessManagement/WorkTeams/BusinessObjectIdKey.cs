@@ -89,7 +89,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
             get
             {
                 // A new set is built on every access.
-                return new KeyValueSet(BusinessObjectKey.PrimaryKey());
+                return new KeyValueSet(this.id.ToString());
             }
         }
 
