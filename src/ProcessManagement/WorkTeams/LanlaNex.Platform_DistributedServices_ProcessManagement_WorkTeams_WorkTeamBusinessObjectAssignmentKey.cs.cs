@@ -57,7 +57,7 @@ public class WorkTeamBusinessObjectAssignmentIdKey : WorkTeamBusinessObjectAssig
 
   [System.Xml.Serialization.XmlIgnore]
   [EditorBrowsable(EditorBrowsableState.Never)]
-  public override KeyValueSet KeyValueSet { get { return new KeyValueSet( WorkTeamBusinessObjectAssignmentKey.PrimaryKey()); } }
+  public override KeyValueSet KeyValueSet { get { return new KeyValueSet( id.ToString()); } }
 
   internal WorkTeamBusinessObjectAssignmentIdKey( System.Guid id)
   {
