@@ -330,9 +330,8 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 		[XmlIgnore]
 		public override KeyValueSet KeyValueSet
 		{
-			// Value set is built from the column name given by PrimaryKey(), not from the stored
-			// Guid.
-			get{ return new KeyValueSet( PrimaryKey() ); }
+			// Value set is built from the stored Guid.
+			get{ return new KeyValueSet( id.ToString() ); }
 		}
 
 		#endregion // WorkTeamIdentityAssignmentIdKey Public Members
