@@ -341,8 +341,8 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 		[XmlIgnore]
 		public override KeyValueSet KeyValueSet
 		{
-			// Built from the column name given by PrimaryKey(), not from the Guid held in id.
-			get{ return new KeyValueSet( PrimaryKey() ); }
+			// Built from the Guid held in id.
+			get{ return new KeyValueSet( id.ToString() ); }
 		}
 
 		#endregion // WorkTeamIdKey Public Members
