@@ -146,7 +146,7 @@ namespace LanlaNex.Platform.Security.DataManagement
         /// <returns>True when two objects are of the same type and have the same Name</returns>
         public override bool Equals(object obj)
         {
-            // Name must not be null on this key, or Equals throws when it calls Name.Equals.
+            // A null Name is compared by value, so two keys with null Names are equal.
             if (obj == null) {
                 return false;
             }
@@ -157,7 +157,7 @@ namespace LanlaNex.Platform.Security.DataManagement
             }
 
             ApplicationNameKey appOther = (ApplicationNameKey) obj;
-            if (!this.Name.Equals(appOther.Name)) {
+            if (!string.Equals(this.Name, appOther.Name)) {
                 return false;
             }
 
