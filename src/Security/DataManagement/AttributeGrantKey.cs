@@ -271,8 +271,8 @@ namespace LanlaNex.Platform.Security.DataManagement
 		public override KeyValueSet KeyValueSet
 		{
 			get {
-				// Built from the primary key column name returned by PrimaryKey().
-				return new KeyValueSet( PrimaryKey() );
+				// Built from this key's Guid.
+				return new KeyValueSet( id.ToString() );
 			}
 		}
 		/// <summary>
