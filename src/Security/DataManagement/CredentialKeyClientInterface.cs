@@ -115,7 +115,7 @@ namespace LanlaNex.Platform.Security.DataManagement
         public static bool operator==(CredentialKey o1, Credential o2)
         {
             // A null key with a non-null credential, or the reverse via the subtype operator,
-            // gives false or throws on the null credential.
+            // gives false.
             if((object)o1 == null && o2 == null) return true;
             if(o1 is CredentialIdKey)
             {
@@ -275,8 +275,8 @@ namespace LanlaNex.Platform.Security.DataManagement
         {
             get 
             {
-                // Returns the column name rather than the credential id.
-                return new KeyValueSet(PrimaryKey());
+                // Returns the credential id.
+                return new KeyValueSet(id.ToString());
             }
         }
 
@@ -375,7 +375,8 @@ namespace LanlaNex.Platform.Security.DataManagement
         /// <returns>true if the Keys/Credential are the same</returns>
         public static bool operator==(CredentialIdKey o1, Credential o2)
         {
-            // Dereferences the credential, so a null o2 throws rather than returning false.
+            // A null credential equals only a null key.
+            if ((object)o2 == null) return (object)o1 == null;
             return o1 == o2.CredentialIdKey;
         }
         
