@@ -276,5 +276,11 @@ namespace LanlaNex.Platform.Security.DataManagement
 			get { return this.minimumPasswordComplexityRequirementLastModified; }
 			set { this.minimumPasswordComplexityRequirementLastModified = value; }
 		}
+
+		public ModificationInfo NumberOfRecentlyUsedPasswordsToLookBackOnLastModified
+		{
+			get { return this.numberOfRecentlyUsedPasswordsToLookBackOnLastModified; }
+			set { this.numberOfRecentlyUsedPasswordsToLookBackOnLastModified = value; }
+		}
 	}
 }
