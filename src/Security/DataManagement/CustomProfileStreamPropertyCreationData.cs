@@ -90,9 +90,14 @@ namespace LanlaNex.Platform.Security.DataManagement {
                     // Rewinds first so earlier reads by the caller do not cut off the start of the
                     // content.
                     stream.Position = 0;
-                    // A single Read may return fewer bytes than asked; any missing tail stays
-                    // zero. Length over int.MaxValue overflows the cast.
-                    stream.Read(outByte, 0, (int) stream.Length);
+                    // Reads until the buffer is full or the stream ends; a single Read may return
+                    // fewer bytes than asked. Length over int.MaxValue overflows the cast.
+                    int length = (int) stream.Length;
+                    int total = 0;
+                    int count;
+                    while (total < length && (count = stream.Read(outByte, total, length - total)) > 0) {
+                        total += count;
+                    }
                     this.row.BinaryValue = outByte;
                 }
                 else {
