@@ -111,6 +111,11 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(MemberId, fromRow.GroupMemberIdKey.Id);
             Assert.Equal(IdentityId, fromRow.IdentityKey.Id);
 
+            GroupMember back = RoundTrip.Binary(member);
+            Assert.Equal(MemberId, back.GroupMemberIdKey.Id);
+            Assert.Equal(GroupId, back.GroupKey.Id);
+            Assert.Equal(IdentityId, back.IdentityKey.Id);
+
             GroupMemberCreationData reversed = new GroupMemberCreationData(IdentityIdKey(IdentityId), GroupIdKey(GroupId));
             Assert.Equal(GroupId.ToString(), reversed.Row.GroupId);
             Assert.Equal(IdentityId.ToString(), reversed.Row.IdentityId);

@@ -2,6 +2,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 {
 	using System;
 	using System.Xml.Serialization;
+	using System.Runtime.Serialization;
 	using LanlaNex.Platform.Utility;
 
 	[ConceptName("GroupMember")]
@@ -97,11 +98,26 @@ namespace LanlaNex.Platform.Security.DataManagement
 		}
 		#endregion
 
+		[OnSerializing]
+		private void OnSerializing(StreamingContext context)
+		{
+			values = row.ItemArray;
+		}
+
+		[OnDeserialized]
+		private void OnDeserialized(StreamingContext context)
+		{
+			table = new SecurityModelDataSet.GroupMembersDataTable();
+			row = (SecurityModelDataSet.GroupMemberRow)table.NewRow();
+			row.ItemArray = values;
+		}
+
 		#region Member Variables
 		[NonSerialized()]
 		private SecurityModelDataSet.GroupMembersDataTable	table;
 		[NonSerialized()]
 		protected internal SecurityModelDataSet.GroupMemberRow row;
+		private object[] values;
 		#endregion
 	}
 }
