@@ -230,7 +230,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 		public override KeyValueSet KeyValueSet
 		{
 			get {
-				return new KeyValueSet( PrimaryKey() );
+				return new KeyValueSet( id.ToString() );
 			}
 		}
 
