@@ -352,8 +352,8 @@ namespace LanlaNex.Platform.Security.DataManagement
         {
             get 
             {
-                // The value set holds the primary key column name, not the id value.
-                return new KeyValueSet(IdentityKey.PrimaryKey());
+                // The value set holds the id value.
+                return new KeyValueSet(this.id.ToString());
             }
         }
 
