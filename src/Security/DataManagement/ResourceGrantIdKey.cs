@@ -82,9 +82,8 @@ public class ResourceGrantIdKey : ResourceGrantKey
 	{
 		get
 		{
-			// Built from PrimaryKey() rather than from id, so the value set does not carry the
-			// Guid.
-			return new KeyValueSet(PrimaryKey());
+			// Built from id, so the value set carries the Guid.
+			return new KeyValueSet(id.ToString());
 		}
 	}
 
