@@ -215,9 +215,9 @@ public class RightGrantIdKey : RightGrantKey {
         return !(o1 == o2);
     }
     /// <summary>
-    /// Reads o2.RightGrantIdKey, so a null grant throws instead of comparing.
+    /// Reads o2.RightGrantIdKey when o2 is not null; a null grant equals only a null key.
     /// </summary>
-    public static bool operator == (RightGrantIdKey o1, RightGrant o2) { return o1 == o2.RightGrantIdKey; }
+    public static bool operator == (RightGrantIdKey o1, RightGrant o2) { return (object) o2 == null ? (object) o1 == null : o1 == o2.RightGrantIdKey; }
     public static bool operator == (RightGrant o1, RightGrantIdKey o2) { return o2 == o1; }
     public static bool operator != (RightGrantIdKey o1, RightGrant o2) { return !(o1 == o2); }
     public static bool operator != (RightGrant o1, RightGrantIdKey o2) { return !(o2 == o1); }
