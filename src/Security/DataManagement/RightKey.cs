@@ -187,7 +187,7 @@ namespace LanlaNex.Platform.Security.DataManagement
         {
             get
             {
-                return new KeyValueSet(PrimaryKey());
+                return new KeyValueSet(id.ToString());
             }
         }
 
