@@ -59,7 +59,7 @@ public class SecurityDomainIdKey : SecurityDomainKey {
     [XmlIgnore()]
     override public LanlaNex.Platform.Storage.KeyValueSet KeyValueSet {
         get {
-            return new KeyValueSet(PrimaryKey());
+            return new KeyValueSet(id.ToString());
         }
     }
 
