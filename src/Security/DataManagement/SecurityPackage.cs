@@ -161,8 +161,7 @@ namespace LanlaNex.Platform.Security.DataManagement
             set 
             {
                 this.securityDomainRightMappings = value;
-                // When the new value is null the old hashtable is kept, so lookups keep returning
-                // the previous mappings.
+                // When the new value is null the hashtable is cleared, so lookups return null.
                 RefreshDomainRightMappings();
             }
         }
@@ -269,6 +268,10 @@ namespace LanlaNex.Platform.Security.DataManagement
                         mapping.SecurityDomainMoniker.ToString(),
                         mapping.Rights );
                 }
+            }
+            else
+            {
+                this.domainRightMappings = null;
             }
         }
 
