@@ -326,10 +326,14 @@ namespace LanlaNex.Platform.Security.DataManagement {
                 // Needs a seekable stream with a known Length; a null value throws.
                 Stream stream = (Stream)value;
                 byte[] outByte = new byte[stream.Length];
-                // Reads from the stream's current position without rewinding and in one Read call,
-                // so a stream that is not at the start, or that returns fewer bytes, leaves a
-                // zero-filled tail. Length over int.MaxValue overflows the cast.
-                stream.Read(outByte, 0, (int)stream.Length);
+                // Rewinds and reads until the buffer is full or the stream ends.
+                // Length over int.MaxValue overflows the cast.
+                stream.Position = 0;
+                int offset = 0;
+                int read;
+                while (offset < outByte.Length && (read = stream.Read(outByte, offset, outByte.Length - offset)) > 0) {
+                    offset += read;
+                }
                 this.row.Image = outByte;
             }
         }
