@@ -70,7 +70,7 @@ namespace LanlaNex.Platform.Security.DataManagement
         {
             get
             {
-                return new KeyValueSet(PrimaryKey());
+                return new KeyValueSet(id.ToString());
             }
         }
 
