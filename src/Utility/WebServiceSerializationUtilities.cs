@@ -3,6 +3,7 @@ using System.Collections;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Text;
 using System.Web.Services.Protocols;
@@ -346,9 +347,32 @@ namespace LanlaNex.Platform.Utility
 			return serializer.Deserialize(stream);
 		}
 
+		private sealed class ExceptionOnlyBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = Type.GetType(typeName + ", " + assemblyName, false);
+				Type element = type;
+				while (element != null && element.IsArray)
+					element = element.GetElementType();
+				if (element == null || !IsAllowed(element))
+					throw new SerializationException(typeName);
+				return type;
+			}
+
+			private static bool IsAllowed(Type t)
+			{
+				return typeof(Exception).IsAssignableFrom(t) || t.IsPrimitive || t.IsEnum
+					|| t == typeof(string) || t == typeof(object) || t == typeof(DateTime)
+					|| t == typeof(TimeSpan) || t == typeof(Guid) || t == typeof(decimal)
+					|| (t.FullName == "System.Collections.ListDictionaryInternal" && t.Assembly == typeof(object).Assembly);
+			}
+		}
+
 		private static object DeserializeWithSoap(XmlNode node)
 		{
 			SoapFormatter soapFormatter = new SoapFormatter();
+			soapFormatter.Binder = new ExceptionOnlyBinder();
 			MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(node.OuterXml));
 			return soapFormatter.Deserialize(stream);
 		}
