@@ -411,8 +411,7 @@ namespace LanlaNex.Platform.Locking.DataManagement
 		LockDataSet lockDS = new LockDataSet();
 		BindingParameterKey bpk = new BindingParameterKey();
 		bpk.SourceColumnName = lockDS.Locks.LockIdColumn.ToString();
-		// The value is passed through SQL escaping even though it is bound as a parameter.
-		bpk.Value = StringEscapeUtilities.EscapeString( lockId.ToString(), EscapeMode.Sql );
+		bpk.Value = lockId.ToString();
 
 		// Produces text such as "LockId= :p" where p is the parameter's own name; the caller must
 		// run the clause together with the returned collection so the name can be resolved.

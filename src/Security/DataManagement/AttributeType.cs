@@ -75,7 +75,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 			BindingParameterKey bpk = new BindingParameterKey();
 			bpk.SourceColumnName = columnName;
 			bpk.Type = DbType.String;
-			bpk.Value = StringEscapeUtilities.EscapeString(value, EscapeMode.SqlServer);
+			bpk.Value = value;
 			paramColl.Add(bpk);
 			return String.Format("{0} = :{1}", bpk.SourceColumnName, bpk.ParamName);
 		}
