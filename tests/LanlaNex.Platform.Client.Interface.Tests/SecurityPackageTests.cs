@@ -42,9 +42,11 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         {
             SecurityAttribute nurse = Attribute("nurse");
             Right read = NewRight("read"), write = NewRight("write");
+            Identity alice = new Identity((IdentityIdKey)IdentityKey.Create(Guid.NewGuid()), new IdentityName("alice"),
+                Identity.AuthenticationMethodType.Windows, Identity.EntityType.User, Identity.StateType.Active);
             SecurityPackage package = new SecurityPackage(
                 new SecurityAttribute[] { nurse },
-                new SecurityIdentityPackage(null, null, new Group[0], null, null, null),
+                new SecurityIdentityPackage(alice, null, new Group[0], null, null, null),
                 new SecurityAttributePackage[] { new SecurityAttributePackage(nurse, new Right[] { read, write }), new SecurityAttributePackage(nurse, null) },
                 new SecurityDomainRightMapping[] { new SecurityDomainRightMapping(Domain("north"), new Right[] { write }) });
 
@@ -54,6 +56,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             SecurityPackage copy = RoundTrip.Binary(package);
 
             Assert.True(copy.SecurityIdentityPackage.FullyConstructed);
+            Assert.Equal("alice", copy.SecurityIdentityPackage.Identity.Name);
             Assert.Equal(nurse.SecurityAttributeIdKey, copy.SecurityAttributes[0].SecurityAttributeIdKey);
             Assert.Equal("nurse", copy.SecurityAttributePackages[0].SecurityAttribute.SecurityAttributeNameKey.Value);
             Assert.Equal(new Right[] { read, write }, copy.Rights);

@@ -1,6 +1,7 @@
 namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
     using System;
     using System.Xml.Serialization;
+    using System.Runtime.Serialization;
     using LanlaNex.Platform.Utility;
 
 	/// <summary>
@@ -26,6 +27,20 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
 		/// </summary>
 		[NonSerialized]
 		protected internal WorkTeamDataSet.WorkTeamBusinessObjectAssignmentRow  row;
+
+		private object[] values;
+
+		[OnSerializing]
+		private void OnSerializing(StreamingContext context) {
+			values = row.ItemArray;
+		}
+
+		[OnDeserialized]
+		private void OnDeserialized(StreamingContext context) {
+			table = new WorkTeamDataSet.WorkTeamBusinessObjectsDataTable();
+			row = (WorkTeamDataSet.WorkTeamBusinessObjectAssignmentRow)table.NewRow();
+			row.ItemArray = values;
+		}
 
 		/// <summary>
 		/// Create a new WorkTeamBusinessObjectAssignmentCreationData object.

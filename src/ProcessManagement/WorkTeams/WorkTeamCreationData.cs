@@ -7,6 +7,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
     using LanlaNex.Platform.Utility;
     using System;
     using System.Xml.Serialization;
+    using System.Runtime.Serialization;
 
     #endregion
 
@@ -25,6 +26,22 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
 
         [NonSerialized]
         private WorkTeamDataSet.WorkTeamsDataTable table;
+
+        private object[] values;
+
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context)
+        {
+            values = row.ItemArray;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            table = new WorkTeamDataSet.WorkTeamsDataTable();
+            row = (WorkTeamDataSet.WorkTeamRow)(object)table.NewRow();
+            row.ItemArray = values;
+        }
 
         /// <summary>
         /// Creates a new <see cref="WorkTeamCreationData"/> instance.

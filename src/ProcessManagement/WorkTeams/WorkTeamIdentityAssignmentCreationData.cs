@@ -3,6 +3,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
 
     using System;
     using System.Xml.Serialization;
+    using System.Runtime.Serialization;
     using LanlaNex.Platform.Utility;
     using LanlaNex.Platform.Security.DataManagement;
     using LanlaNex.Platform.ProcessManagement.WorkTeams;
@@ -24,6 +25,22 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
 
         [NonSerialized]
         protected internal WorkTeamDataSet.WorkTeamIdentityAssignmentRow row;
+
+        private object[] values;
+
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context)
+        {
+            values = row.ItemArray;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            table = new WorkTeamDataSet.WorkTeamIdentitiesDataTable();
+            row = (WorkTeamDataSet.WorkTeamIdentityAssignmentRow)table.NewRow();
+            row.ItemArray = values;
+        }
 
 
         /// <summary>

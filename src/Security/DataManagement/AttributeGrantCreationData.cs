@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Xml;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 using LanlaNex.Platform.Utility;
 
 namespace LanlaNex.Platform.Security.DataManagement
@@ -253,6 +254,22 @@ namespace LanlaNex.Platform.Security.DataManagement
         /// </summary>
         [NonSerializedAttribute]
         protected internal SecurityModelDataSet.AttributeGrantRow row; 
+
+        private object[] values;
+
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context)
+        {
+            values = row.ItemArray;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            table = new SecurityModelDataSet.AttributeGrantsDataTable();
+            row = (SecurityModelDataSet.AttributeGrantRow)table.NewRow();
+            row.ItemArray = values;
+        }
     }
 
     /// <summary>

@@ -6,6 +6,7 @@ namespace LanlaNex.Platform.Security.DataManagement {
     using System.Security;
     using System.IO;
     using System.Xml.Serialization;
+    using System.Runtime.Serialization;
     using LanlaNex.Platform.Utility;
 
     /**
@@ -47,6 +48,20 @@ namespace LanlaNex.Platform.Security.DataManagement {
 
         [NonSerialized]
         protected internal SecurityModelDataSet.CredentialRow row;
+
+        private object[] values;
+
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context) {
+            values = row.ItemArray;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context) {
+            table = new SecurityModelDataSet.CredentialsDataTable();
+            row = (SecurityModelDataSet.CredentialRow)table.NewRow();
+            row.ItemArray = values;
+        }
 
         /// <summary>
         /// Builds a detached row from the given identity key, password and state; the cipher

@@ -1,5 +1,6 @@
 namespace LanlaNex.Platform.Security.DataManagement {
     using System.Xml.Serialization;
+    using System.Runtime.Serialization;
     using System.Xml.Schema;
     using System;
     using LanlaNex.Platform.Utility;
@@ -17,13 +18,27 @@ namespace LanlaNex.Platform.Security.DataManagement {
     [Serializable()]
     public abstract class CustomProfilePropertyCreationData {
         /// <summary>
-        /// Excluded from binary serialization, so a deserialized instance has no table or row until
-        /// a constructor sets them.
+        /// Excluded from binary serialization; OnDeserialized rebuilds them from the row's saved
+        /// values.
         /// </summary>
         [NonSerialized()]
         protected internal SecurityModelDataSet.CustomProfilePropertiesDataTable table;
         [NonSerialized()]
         protected internal SecurityModelDataSet.CustomProfilePropertyRow row;
+
+        private object[] values;
+
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context) {
+            values = row.ItemArray;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context) {
+            table = new SecurityModelDataSet.CustomProfilePropertiesDataTable();
+            row = (SecurityModelDataSet.CustomProfilePropertyRow)table.NewRow();
+            row.ItemArray = values;
+        }
 
         /// <summary>
         /// <p>Used for serialization and not intended for general consumption.</p>

@@ -3,6 +3,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 	using System;
 	using System.Xml;
 	using System.Xml.Serialization;
+	using System.Runtime.Serialization;
 	using LanlaNex.Platform.Utility;
 
 	[ConceptName("Group")]
@@ -133,6 +134,22 @@ namespace LanlaNex.Platform.Security.DataManagement
 		private SecurityModelDataSet.GroupsDataTable	table;
 		[NonSerialized()]
 		protected internal SecurityModelDataSet.GroupRow row;
+
+		private object[] values;
+
+		[OnSerializing]
+		private void OnSerializing(StreamingContext context)
+		{
+			values = row.ItemArray;
+		}
+
+		[OnDeserialized]
+		private void OnDeserialized(StreamingContext context)
+		{
+			table = new SecurityModelDataSet.GroupsDataTable();
+			row = (SecurityModelDataSet.GroupRow)table.NewRow();
+			row.ItemArray = values;
+		}
 		#endregion
 	}
 }

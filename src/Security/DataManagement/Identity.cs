@@ -2,6 +2,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 {
     using System;
     using System.Xml.Serialization;
+    using System.Runtime.Serialization;
     using System.Security.Principal;
     using LanlaNex.Platform.Utility;
     using System.Xml;
@@ -25,13 +26,29 @@ namespace LanlaNex.Platform.Security.DataManagement
 
 
         /// <summary>
-        /// The table and row are NonSerialized, so after binary deserialization both are null and
-        /// every row-backed property throws until they are rebuilt.
+        /// The table and row are NonSerialized; OnDeserialized rebuilds them from the row's saved
+        /// values.
         /// </summary>
         [NonSerialized()]
         private SecurityModelDataSet.IdentitiesDataTable table;
         [NonSerialized()]
         protected internal SecurityModelDataSet.IdentityRow row;
+
+        private object[] values;
+
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context)
+        {
+            values = row.ItemArray;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            table = new SecurityModelDataSet.IdentitiesDataTable();
+            row = (SecurityModelDataSet.IdentityRow)table.NewRow();
+            row.ItemArray = values;
+        }
         /// <summary>
         /// Kept apart from the row so an id can exist before row.IdentityId is set.
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 
 using LanlaNex.Platform.Utility;
 
@@ -22,6 +23,22 @@ namespace LanlaNex.Platform.Security.DataManagement
 
 		[NonSerialized]
 		protected internal SecurityModelDataSet.RightGrantRow row;
+
+		private object[] values;
+
+		[OnSerializing]
+		private void OnSerializing(StreamingContext context)
+		{
+			values = row.ItemArray;
+		}
+
+		[OnDeserialized]
+		private void OnDeserialized(StreamingContext context)
+		{
+			table = new SecurityModelDataSet.RightGrantsDataTable();
+			row = (SecurityModelDataSet.RightGrantRow)table.NewRow();
+			row.ItemArray = values;
+		}
 
 
 		/// <summary>Constructor</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization; 
+using System.Runtime.Serialization;
 
 using LanlaNex.Platform.Utility;
 namespace LanlaNex.Platform.Security.DataManagement
@@ -16,7 +17,24 @@ namespace LanlaNex.Platform.Security.DataManagement
 
       [NonSerialized]
       private SecurityModelDataSet.SecurityDomainsDataTable table;
+      [NonSerialized]
       protected internal SecurityModelDataSet.SecurityDomainRow row;
+
+      private object[] values;
+
+      [OnSerializing]
+      private void OnSerializing(StreamingContext context)
+      {
+         values = row.ItemArray;
+      }
+
+      [OnDeserialized]
+      private void OnDeserialized(StreamingContext context)
+      {
+         table = new SecurityModelDataSet.SecurityDomainsDataTable();
+         row = (SecurityModelDataSet.SecurityDomainRow)table.NewRow();
+         row.ItemArray = values;
+      }
 
       #endregion
 

@@ -1,5 +1,6 @@
 namespace LanlaNex.Platform.Security.DataManagement {
     using System.Xml.Serialization;
+    using System.Runtime.Serialization;
     using System.Xml.Schema;
     using System.ComponentModel;
     using System;
@@ -16,12 +17,26 @@ namespace LanlaNex.Platform.Security.DataManagement {
     [Serializable()]
     public class StandardProfileCreationData {
         /// <summary>
-        /// Not kept by binary serialization; only the constructors set it.
+        /// Not kept by binary serialization; the constructors and OnDeserialized set it.
         /// </summary>
         [NonSerialized()]
         private SecurityModelDataSet.StandardProfilesDataTable table;
         [NonSerialized()]
         protected internal SecurityModelDataSet.StandardProfilePropertiesRow row;
+
+        private object[] values;
+
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context) {
+            values = row.ItemArray;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context) {
+            table = new SecurityModelDataSet.StandardProfilesDataTable();
+            row = (SecurityModelDataSet.StandardProfilePropertiesRow)table.NewRow();
+            row.ItemArray = values;
+        }
 
         /// <summary>
         /// <p>Construtor that takes an <see cref="IdentityIdKey">IdentityIdKey</see>foreign key.</p>
