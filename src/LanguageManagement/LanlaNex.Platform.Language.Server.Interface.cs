@@ -153,7 +153,7 @@ namespace LanlaNex.Platform.LanguageManagement
 		{
 			get
 			{
-				return new KeyValueSet(PrimaryKey());
+				return new KeyValueSet(id.ToString());
 			}
 		}
 		/// <summary>
@@ -346,7 +346,7 @@ namespace LanlaNex.Platform.LanguageManagement
 		{
 			get
 			{
-				return new KeyValueSet(PrimaryKey());
+				return new KeyValueSet(id.ToString());
 			}
 		}
 		internal LanguageSortGroupIdKey(Guid id)

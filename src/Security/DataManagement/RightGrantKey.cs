@@ -156,7 +156,7 @@ public class RightGrantIdKey : RightGrantKey {
     [XmlIgnore()]
     override public LanlaNex.Platform.Storage.KeyValueSet KeyValueSet {
         get {
-            return new KeyValueSet(PrimaryKey());
+            return new KeyValueSet(id.ToString());
         }
     }
 

@@ -161,7 +161,7 @@ public class SecurityAttributeIdKey : SecurityAttributeKey {
     [XmlIgnore()]
     override public LanlaNex.Platform.Storage.KeyValueSet KeyValueSet {
         get {
-            return new KeyValueSet(PrimaryKey());
+            return new KeyValueSet(id.ToString());
         }
     }
 
