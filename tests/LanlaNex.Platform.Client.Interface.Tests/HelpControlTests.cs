@@ -101,6 +101,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             HelpControl back = RoundTrip.Binary(control);
 
             Assert.Equal(ControlGuid, back.HelpControlId);
+            Assert.Equal("SaveButton", back.Name);
             Assert.Equal("de-DE", back.Culture);
             Assert.Equal("save.htm", back.FileName);
             Assert.True(back.HelpControlIdKey == control.HelpControlIdKey);

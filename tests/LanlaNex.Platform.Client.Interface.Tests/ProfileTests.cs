@@ -52,6 +52,11 @@ namespace LanlaNex.Platform.Client.Interface.Tests
 
             Assert.Equal(new byte[] { 1, 2, 3 }, ((MemoryStream)profile.Image).ToArray());
             Assert.Equal(new byte[] { 1, 2, 3 }, profile.Row.Image);
+
+            MemoryStream written = new MemoryStream();
+            written.Write(new byte[] { 4, 5 }, 0, 2);
+            profile.Image = written;
+            Assert.Equal(new byte[] { 4, 5 }, profile.Row.Image);
         }
 
         [Fact]

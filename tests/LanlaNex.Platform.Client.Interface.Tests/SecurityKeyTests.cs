@@ -39,6 +39,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
                 Assert.Equal(c.column, c.key.GetPrimaryKey());
                 Assert.Equal(c.column + "='" + A + "'", c.key.GetSQLWhere());
                 BoundParameters.AssertBinds(c.key, c.column, A);
+                Assert.Equal(new KeyValueSet(A.ToString()), c.key.KeyValueSet);
                 Assert.Equal(A.ToString(), c.key.ToString());
             }
         }
@@ -173,6 +174,9 @@ namespace LanlaNex.Platform.Client.Interface.Tests
 
             Assert.True(ApplicationKey.Create("crm") == ApplicationKey.Create("crm"));
             Assert.True(ApplicationKey.Create("crm") != ApplicationKey.Create("erp"));
+            Assert.False(new ApplicationNameKey().Equals(ApplicationKey.Create("crm")));
+            Assert.False(CredentialKey.Create(A) == (Credential)null);
+            Assert.False((RightGrantIdKey)RightGrantKey.Create(A) == (RightGrant)null);
             Assert.True(SessionKey.Create("s1") == SessionKey.Create("s1"));
             Assert.True(SessionKey.Create("s1") != SessionKey.Create("s2"));
         }

@@ -69,6 +69,11 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(8u, read.MinimumPasswordLength);
             Assert.Equal(3u, read.MinimumPasswordComplexityRequirement);
             Assert.Equal(4u, read.NumberOfRecentlyUsedPasswordsToLookBackOn);
+
+            CredentialSettings full = Read<CredentialSettings>(Write(new CredentialSettings(
+                TimeSpan.Zero, null, TimeSpan.Zero, null, TimeSpan.Zero, null, false, null,
+                0, null, 0, null, 0, null, 4, new ModificationInfo { ModifiedBy = "admin" })));
+            Assert.Equal("admin", full.NumberOfRecentlyUsedPasswordsToLookBackOnLastModified.ModifiedBy);
         }
 
         [Fact]
