@@ -502,6 +502,7 @@ namespace LanlaNex.Platform.Locking.DataManagement
 		 /// </summary>
 		 public static bool operator ==( LockObjKey o1, Lock o2 )
 		 {
+			 if ( (object) o2 == null ) return (object) o1 == null;
 			 return o1 == o2.LockObjKey;
 		 }
 

@@ -431,7 +431,8 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 		/// <returns>True if equal.</returns>
 		public static bool operator ==(WorkTeamIdentityAssignmentIdKey o1, WorkTeamIdentityAssignment o2)
 		{
-			// A null assignment throws when its id key is read.
+			// A null assignment equals only a null key.
+			if ((object)o2 == null) return (object)o1 == null;
 			return o1 == (WorkTeamIdentityAssignmentIdKey)o2.WorkTeamIdentityAssignmentIdKey;
 		}
 
@@ -734,7 +735,8 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 		public static bool operator ==(WorkTeamIdentityAssignmentWorkTeamIdentityKey o1, WorkTeamIdentityAssignment o2)
 		{
 			// The record's composite key may be null, and the typed operator then returns false
-			// unless o1 is null too; a null record throws.
+			// unless o1 is null too; a null record equals only a null key.
+			if ((object)o2 == null) return (object)o1 == null;
 			return o1 == o2.WorkTeamIdentityAssignmentWorkTeamIdentityKey;
 		}
 

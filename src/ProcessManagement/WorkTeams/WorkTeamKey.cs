@@ -445,8 +445,8 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 		/// <returns>True if equal.</returns>
 		public static bool operator ==(WorkTeamIdKey o1, WorkTeam o2)
 		{
-			// A null record throws here because its WorkTeamIdKey property is read without a
-			// check; a record whose id key is null compares equal only to a null key.
+			// A null record, or a record whose id key is null, compares equal only to a null key.
+			if ((object)o2 == null) return (object)o1 == null;
 			return o1 == (WorkTeamIdKey)o2.WorkTeamIdKey;
 		}
 
@@ -727,7 +727,8 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams
 		/// <returns>True if equal.</returns>
 		public static bool operator ==(WorkTeamNameKey o1, WorkTeam o2)
 		{
-			// The record's name key is read without a null check, so a null record throws here.
+			// A null record equals only a null key.
+			if ((object)o2 == null) return (object)o1 == null;
 			return o1 == (WorkTeamNameKey)o2.WorkTeamNameKey;
 		}
 

@@ -377,8 +377,9 @@ namespace LanlaNex.Platform.Security.DataManagement
 		///<returns>if they're the same key</returns>
 		public static bool operator == (SecurityDomainMonikerNameKey o1, SecurityDomainMoniker o2)
 		{
-			// Compares string forms; a null key or a null moniker throws a NullReferenceException
-			// here instead of returning false.
+			// Compares string forms; a null key or a null moniker equals only the other null.
+			if (((object) o1 == null) || ((object) o2 == null))
+				return (object) o1 == (object) o2;
 			return o1.ToString() == o2.ToString();
 		}
 

@@ -390,7 +390,8 @@ namespace LanlaNex.Platform.Security.DataManagement
 		///<returns>returns bool</returns>
 		public static bool operator == ( AttributeGrantIdKey o1, AttributeGrant  o2)
 		{
-			// o2 must not be null, because its key property is read before the comparison.
+			// A null grant equals only a null key.
+			if ( (object) o2 == null ) return (object) o1 == null;
 			return ( o1 == o2.AttributeGrantIdKey);
 		}
 		/// <summary>

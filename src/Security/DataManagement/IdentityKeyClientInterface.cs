@@ -457,8 +457,8 @@ namespace LanlaNex.Platform.Security.DataManagement
         /// <returns>true if the Keys/Identity are the same</returns>
         public static bool operator==(IdentityIdKey o1, Identity o2 )
         {
-            // Throws NullReferenceException if the identity is null, because o2 is dereferenced
-            // before the key comparison.
+            // A null identity equals only a null key.
+            if ((object)o2 == null) return (object)o1 == null;
             return o1 == o2.IdentityIdKey;
         }
         
@@ -772,6 +772,7 @@ namespace LanlaNex.Platform.Security.DataManagement
         /// <returns>true if the Keys/Identity are the same</returns>
         public static bool operator==(IdentityNameKey o1, Identity o2 )
         {
+            if ((object)o2 == null) return (object)o1 == null;
             return o1 == o2.IdentityNameKey;
         }
         /// <summary>

@@ -100,8 +100,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 
             if(o1 is RightIdKey)
             {
-                // Resolved by the RightIdKey-to-Right overload, which reads o2.RightIdKey and
-                // throws if o2 is null.
+                // Resolved by the RightIdKey-to-Right overload.
                 return (o1 as RightIdKey) == o2;
             }
 
@@ -251,7 +250,8 @@ namespace LanlaNex.Platform.Security.DataManagement
 
         public static bool operator == (RightIdKey o1, Right o2)
         {
-            // Throws NullReferenceException when o2 is null.
+            // A null Right equals only a null key.
+            if ((object) o2 == null) return (object) o1 == null;
             return o1 == o2.RightIdKey;
         }
         
@@ -435,6 +435,7 @@ namespace LanlaNex.Platform.Security.DataManagement
 
         public static bool operator == (RightNameKey o1, Right o2)
         {
+            if ((object) o2 == null) return (object) o1 == null;
             return o1 == o2.RightNameKey;
         }
         

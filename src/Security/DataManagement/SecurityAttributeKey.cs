@@ -220,9 +220,9 @@ public class SecurityAttributeIdKey : SecurityAttributeKey {
         return !(o1 == o2);
     }
     /// <summary>
-    /// Reads o2.SecurityAttributeIdKey, so a null attribute throws.
+    /// Reads o2.SecurityAttributeIdKey when o2 is not null; a null attribute equals only a null key.
     /// </summary>
-    public static bool operator == (SecurityAttributeIdKey o1, SecurityAttribute o2) { return o1 == o2.SecurityAttributeIdKey; }
+    public static bool operator == (SecurityAttributeIdKey o1, SecurityAttribute o2) { return (object) o2 == null ? (object) o1 == null : o1 == o2.SecurityAttributeIdKey; }
     public static bool operator == (SecurityAttribute o1, SecurityAttributeIdKey o2) { return o2 == o1; }
     public static bool operator != (SecurityAttributeIdKey o1, SecurityAttribute o2) { return !(o1 == o2); }
     public static bool operator != (SecurityAttribute o1, SecurityAttributeIdKey o2) { return !(o2 == o1); }
@@ -372,7 +372,7 @@ public class SecurityAttributeNameKey : SecurityAttributeKey {
     public static bool operator != (SecurityAttributeNameKey o1, SecurityAttributeNameKey o2) {
         return !(o1 == o2);
     }
-    public static bool operator == (SecurityAttributeNameKey o1, SecurityAttribute o2) { return o1 == o2.SecurityAttributeNameKey; }
+    public static bool operator == (SecurityAttributeNameKey o1, SecurityAttribute o2) { return (object) o2 == null ? (object) o1 == null : o1 == o2.SecurityAttributeNameKey; }
     public static bool operator == (SecurityAttribute o1, SecurityAttributeNameKey o2) { return o2 == o1; }
     public static bool operator != (SecurityAttributeNameKey o1, SecurityAttribute o2) { return !(o1 == o2); }
     public static bool operator != (SecurityAttribute o1, SecurityAttributeNameKey o2) { return !(o2 == o1); }

@@ -128,9 +128,9 @@ public class SecurityDomainIdKey : SecurityDomainKey {
         return !(o1 == o2);
     }
     /// <summary>
-    /// Reads o2.SecurityDomainIdKey, so a null domain argument throws instead of comparing.
+    /// Reads o2.SecurityDomainIdKey when o2 is not null; a null domain equals only a null key.
     /// </summary>
-    public static bool operator == (SecurityDomainIdKey o1, SecurityDomain o2) { return o1 == o2.SecurityDomainIdKey; }
+    public static bool operator == (SecurityDomainIdKey o1, SecurityDomain o2) { return (object) o2 == null ? (object) o1 == null : o1 == o2.SecurityDomainIdKey; }
     public static bool operator == (SecurityDomain o1, SecurityDomainIdKey o2) { return o2 == o1; }
     public static bool operator != (SecurityDomainIdKey o1, SecurityDomain o2) { return !(o1 == o2); }
     public static bool operator != (SecurityDomain o1, SecurityDomainIdKey o2) { return !(o2 == o1); }
@@ -273,7 +273,7 @@ public class SecurityDomainNameKey : SecurityDomainKey {
     public static bool operator != (SecurityDomainNameKey o1, SecurityDomainNameKey o2) {
         return !(o1 == o2);
     }
-    public static bool operator == (SecurityDomainNameKey o1, SecurityDomain o2) { return o1 == o2.SecurityDomainNameKey; }
+    public static bool operator == (SecurityDomainNameKey o1, SecurityDomain o2) { return (object) o2 == null ? (object) o1 == null : o1 == o2.SecurityDomainNameKey; }
     public static bool operator == (SecurityDomain o1, SecurityDomainNameKey o2) { return o2 == o1; }
     public static bool operator != (SecurityDomainNameKey o1, SecurityDomain o2) { return !(o1 == o2); }
     public static bool operator != (SecurityDomain o1, SecurityDomainNameKey o2) { return !(o2 == o1); }

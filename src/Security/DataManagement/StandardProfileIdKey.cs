@@ -139,8 +139,8 @@ namespace LanlaNex.Platform.Security.DataManagement
 
         public static bool operator ==(StandardProfileIdKey o1, StandardProfile o2)
         {
-            // Reads o2.StandardProfileIdKey without a null check, so comparing against a null
-            // profile throws.
+            // A null profile equals only a null key.
+            if ((object)o2 == null) return (object)o1 == null;
             return o1 == o2.StandardProfileIdKey;
         }
 

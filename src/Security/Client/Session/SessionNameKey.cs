@@ -214,7 +214,8 @@ namespace LanlaNex.Platform.Security.Client.Session {
 		/// <param name="o2">The SessionNameKey to compare.</param>
 		/// <returns>True if they are, False otherwise.</returns>    
 		public static bool operator == ( SessionNameKey o1, Session o2 ) {
-			// Throws if the Session is null, because its key is read before the comparison.
+			// A null Session equals only a null key.
+			if ( (object) o2 == null ) return (object) o1 == null;
 			return o1 == o2.SessionNameKey;
 		}
 
