@@ -144,7 +144,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
 
             CredentialCreationData copy = new CredentialCreationData(original);
 
-            // GAPS E: the copy used to leave both columns null (read as "").
+            // The copy carries both columns rather than leaving them null (read as "").
             Assert.Equal("2.0", copy.CipherAlgorithmVersion);
             Assert.Equal("pepper", copy.SaltString);
             Assert.Equal(Id, copy.IdentityIdKey.Id);

@@ -46,7 +46,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             FeatureDataSet.FeatureRow row = FullRow();
             Feature feature = new Feature(row);
 
-            // The row constructor keeps the row's table, so FeatureID can test its column (GAPS E).
+            // The row constructor keeps the row's table, so FeatureID can test its column.
             Assert.Equal(FeatureGuid, feature.FeatureID);
             Assert.Equal("Reports", feature.Name);
             Assert.Equal("Reports display", feature.DisplayName);
@@ -78,7 +78,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("FeatureId", idKey.GetPrimaryKey());
             BoundParameters.AssertBinds(idKey, "FeatureId", FeatureGuid);
 
-            // The name key filters on the Name column (GAPS E).
+            // The name key filters on the Name column.
             Assert.Equal("Name='O''Brien'", FeatureKey.Create("O'Brien").GetSQLWhere());
             BoundParameters.AssertBinds(FeatureKey.Create("Reports"), "Name", "Reports");
             Assert.Equal(new[] { "Reports" }, FeatureKey.Create("Reports").KeyValueSet.KeyValues);
@@ -115,7 +115,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         [Fact]
         public void UnnamedFeatureHasAnEmptyNameKey()
         {
-            // Feature.cs empty-name fallback (GAPS E): no VerifyString on "".
+            // The empty-name fallback does not go through VerifyString, which rejects "".
             Feature a = new Feature();
             Feature b = new Feature();
 
@@ -180,7 +180,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.False(assignment.Enabled);
             Assert.Equal(-1, assignment.FeatureMembershipId);
             Assert.Equal(IdentityGuid, ((IdentityIdKey)assignment.IdentityKey).Id);
-            // The id key reads FeatureId, null-tested on its own column (GAPS E).
+            // The id key reads FeatureId, null-tested on its own column.
             Assert.Equal(FeatureGuid, assignment.FeatureAssignmentIdKey.Id);
             Assert.Equal(FeatureGuid, ((FeatureAssignmentIdKey)assignment.FeatureAssignmentKey).Id);
         }
@@ -196,7 +196,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
 
             FeatureAssignment assignment = new FeatureAssignment(row);
 
-            // The row constructor keeps the row's table (GAPS E).
+            // The row constructor keeps the row's table.
             Assert.Equal(42, assignment.FeatureMembershipId);
             Assert.True(assignment.Enabled);
             Assert.Equal(FeatureGuid, assignment.FeatureAssignmentIdKey.Id);
@@ -241,7 +241,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
 
             BoundParameters.AssertBinds(groupKey, "IdentityId", IdentityGuid, "FeatureId", FeatureGuid);
 
-            // Name keys nest their own clauses, the feature one on Name (GAPS E).
+            // Name keys nest their own clauses, the feature one on Name.
             Assert.Equal("Name='bob' AND Name='Reports'",
                 FeatureAssignmentKey.Create(IdentityKey.Create("bob"), FeatureKey.Create("Reports")).GetSQLWhere());
         }
@@ -255,7 +255,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             FeatureAssignment other = new FeatureAssignment(identity, (FeatureIdKey)FeatureKey.Create(Guid.NewGuid()));
             Assert.True(a == same);
             Assert.Equal(a.GetHashCode(), same.GetHashCode());
-            // Unrelated new assignments no longer both report Guid.Empty (GAPS E).
+            // Unrelated new assignments no longer both report Guid.Empty.
             Assert.True(a != other);
             Assert.False(a.Equals(null));
 

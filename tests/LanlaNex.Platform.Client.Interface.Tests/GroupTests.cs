@@ -67,7 +67,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         [Fact]
         public void UnnamedGroupGivesAnEmptyNameKey()
         {
-            // GAPS E: the empty-name fallback used to go through VerifyString and throw.
+            // The empty-name fallback does not go through VerifyString, which would throw.
             GroupCreationData unnamed = new GroupCreationData();
             Assert.Equal("", unnamed.GroupNameKey.Name);
             Assert.Equal(Guid.Empty, new Group().GroupIdKey.Id);
@@ -83,7 +83,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         [Fact]
         public void CreationDataBuiltFromARowReadsItsKeys()
         {
-            // GAPS E: the row constructors used to leave the table null, so the key getters threw.
+            // The row constructors keep the row's table, which the key getters read.
             SecurityModelDataSet.GroupRow groupRow = new SecurityDataSet().Groups.NewGroupRow();
             groupRow.Name = "ops";
             GroupCreationData group = FromRow<GroupCreationData>(groupRow);

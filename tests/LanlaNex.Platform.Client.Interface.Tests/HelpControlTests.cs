@@ -39,7 +39,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         [Fact]
         public void NameKeyKeepsTheCulture()
         {
-            // GAPS E: the getter builds the key with the stored culture, not "".
+            // The getter builds the key with the stored culture, not "".
             HelpControl fromRow = new HelpControl(Row("SaveButton", "de-DE"));
             Assert.Equal("de-DE", fromRow.HelpControlNameKey.Culture);
             Assert.Equal("Name='SaveButton' AND Culture='de-DE'", fromRow.HelpControlNameKey.GetSQLWhere());

@@ -72,7 +72,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(Identity.StateType.Invalid, empty.State);
             Assert.Equal("", empty.Name);
             Assert.Equal(Guid.Empty, empty.IdentityIdKey.Id);
-            // GAPS E: the empty-name key of an unnamed identity used to go through VerifyString and throw.
+            // The empty-name key of an unnamed identity does not go through VerifyString, which would throw.
             Assert.Equal("", empty.IdentityNameKey.Name.ToString());
 
             empty.Row.IdentityState = "active";

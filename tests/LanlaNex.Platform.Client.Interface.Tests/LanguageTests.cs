@@ -105,7 +105,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         [Fact]
         public void LanguageAndSortGroupSurviveBinaryRoundTrip()
         {
-            // Needs the deserialization constructors on the types themselves (GAPS C.2).
+            // Needs the deserialization constructors on the types themselves.
             AssertGerman(RoundTrip.Binary(GermanLanguage()));
             AssertWestern(RoundTrip.Binary(WesternSortGroup()));
         }

@@ -126,7 +126,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         [Fact]
         public void RightGrantCreationDataBuiltFromARowReadsItsKeys()
         {
-            // GAPS E: the row constructor used to leave the table null, so the key getters threw.
+            // The row constructor keeps the row's table, which the key getters read.
             SecurityModelDataSet.RightGrantRow row = (SecurityModelDataSet.RightGrantRow)new SecurityDataSet().RightGrants.NewRow();
             row.RightId = ReadId.ToString();
             RightGrantCreationData grant = FromRow<RightGrantCreationData>(row);

@@ -113,7 +113,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             BoundParameters.AssertBinds(SecurityAttributeKey.Create(role, "admin"),
                 "AttributeName", "role", "AttributeNamespace", "urn:x", "Value", "admin");
             Assert.Equal(new KeyNameSet("Value"), key.KeyNameSet);
-            // GAPS E: SecurityAttributeKey.cs:318 wrote keys[1] into a one-element array.
+            // The one value goes into the one-element array at index 0.
             Assert.Equal(new KeyValueSet("O'Brien"), key.KeyValueSet);
         }
 
@@ -262,7 +262,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         [Fact]
         public void UnnamedObjectsGiveKeysWithAnEmptyName()
         {
-            // GAPS E: these getters built the empty key through VerifyString, which rejects "".
+            // These getters build the empty key without VerifyString, which rejects "".
             Assert.Equal("", (string)new Identity().IdentityNameKey);
             Assert.Equal("", new GroupCreationData().GroupNameKey.Name);
             Assert.Equal("", new SecurityDomain().SecurityDomainNameKey.Name);
@@ -298,8 +298,8 @@ namespace LanlaNex.Platform.Client.Interface.Tests
         [Fact]
         public void RightKeysWorkAfterTheFourArgumentAndDeserializationConstructors()
         {
-            // GAPS E: these two constructors skipped SetColumnNames, so in a process where no other
-            // constructor had run, RightIdKey, RightNameKey and Equals threw.
+            // These two constructors also set the column names, which RightIdKey, RightNameKey and
+            // Equals need in a process where no other constructor has run.
             RightColumnNames.Clear();
             new RightCreationData((RightNameKey)RightKey.Create("read"), "Read", "read.ref", "May read");
             Assert.Equal("RightId Name", RightColumnNames.Both);
