@@ -67,10 +67,10 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
             get
             {
                 // A null WorkTeamId yields a key of Guid.Empty.
-                if (!row.IsNull(((WorkTeamDataSet.WorkTeamsDataTable)(object)(row.Table)).WorkTeamIdColumn.ColumnName))
-                    return (WorkTeamIdKey)(object)LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamKey.Create(new System.Guid(row.WorkTeamId));
+                if (!row.IsNull(((WorkTeamDataSet.WorkTeamsDataTable)(row.Table)).WorkTeamIdColumn.ColumnName))
+                    return (WorkTeamIdKey)LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamKey.Create(new System.Guid(row.WorkTeamId));
                 else
-                    return (WorkTeamIdKey)(object)LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamKey.Create(System.Guid.Empty);
+                    return (WorkTeamIdKey)LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamKey.Create(System.Guid.Empty);
             }
             set 
             {
@@ -113,7 +113,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
                     {
                         // The stored LastModifiedBy value is converted through an identity name
                         // key to a string.
-                        lastModified.ModifiedBy = (string)(IdentityNameKey)(object)IdentityKey.Create(row.LastModifiedBy);
+                        lastModified.ModifiedBy = (string)(IdentityNameKey)IdentityKey.Create(row.LastModifiedBy);
                     }
                     // Subscribing here means later edits to the returned object write back to the
                     // row.

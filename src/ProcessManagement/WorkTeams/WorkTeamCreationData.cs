@@ -39,7 +39,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
         private void OnDeserialized(StreamingContext context)
         {
             table = new WorkTeamDataSet.WorkTeamsDataTable();
-            row = (WorkTeamDataSet.WorkTeamRow)(object)table.NewRow();
+            row = (WorkTeamDataSet.WorkTeamRow)table.NewRow();
             row.ItemArray = values;
         }
 
@@ -51,7 +51,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
 
             table = new WorkTeamDataSet.WorkTeamsDataTable();
             // The row is detached from the table. The table serves only as the schema source.
-            row = (WorkTeamDataSet.WorkTeamRow)(object)table.NewRow();
+            row = (WorkTeamDataSet.WorkTeamRow)table.NewRow();
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
         public WorkTeamCreationData(WorkTeamNameKey nameKey)
         {
             table = new WorkTeamDataSet.WorkTeamsDataTable();
-            row = (WorkTeamDataSet.WorkTeamRow)(object)table.NewRow();
+            row = (WorkTeamDataSet.WorkTeamRow)table.NewRow();
             row.Name = nameKey.Name;
             // The display columns are set to "" rather than left null.
             row.DisplayDescription = "";
@@ -91,7 +91,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
         public WorkTeamCreationData(WorkTeamNameKey nameKey, string strDisplayName, string srefnameDescription, string strDisplayDescription)
         {
             table = new WorkTeamDataSet.WorkTeamsDataTable();
-            row = (WorkTeamDataSet.WorkTeamRow)(object)table.NewRow();
+            row = (WorkTeamDataSet.WorkTeamRow)table.NewRow();
             row.Name = nameKey.Name;
             row.DisplayDescription = strDisplayDescription;
             row.DisplayName = strDisplayName;
@@ -117,7 +117,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
             {
                 // A null Name yields a key created from "".
                 if (!row.IsNull(table.NameColumn.ColumnName))
-                    return (WorkTeamNameKey)(object)WorkTeamKey.Create(row.Name);
+                    return (WorkTeamNameKey)WorkTeamKey.Create(row.Name);
                 else
                     return new WorkTeamNameKey() { Name = "" };
             }

@@ -56,7 +56,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
             {
                 // This resolves the column through row.Table, which requires the row's table to be
                 // a WorkTeamIdentitiesDataTable. A null value gives Guid.Empty.
-                if (!row.IsNull(((WorkTeamDataSet.WorkTeamIdentitiesDataTable)(object)(row.Table)).IdentityWorkTeamIdColumn.ColumnName))
+                if (!row.IsNull(((WorkTeamDataSet.WorkTeamIdentitiesDataTable)(row.Table)).IdentityWorkTeamIdColumn.ColumnName))
                     return new WorkTeamIdentityAssignmentIdKey(new System.Guid(row.IdentityWorkTeamId));
                 else
                     return new WorkTeamIdentityAssignmentIdKey(System.Guid.Empty);
@@ -91,7 +91,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
             {
                 // Both columns must be non-null. If either is null, both parts of the key are
                 // built from Guid.Empty.
-                if (!row.IsNull(((WorkTeamDataSet.WorkTeamIdentitiesDataTable)(object)(row.Table)).WorkTeamIdColumn.ColumnName) && !row.IsNull(((WorkTeamDataSet.WorkTeamIdentitiesDataTable)(object)(row.Table)).IdentityIdColumn.ColumnName))
+                if (!row.IsNull(((WorkTeamDataSet.WorkTeamIdentitiesDataTable)(row.Table)).WorkTeamIdColumn.ColumnName) && !row.IsNull(((WorkTeamDataSet.WorkTeamIdentitiesDataTable)(row.Table)).IdentityIdColumn.ColumnName))
                 {
                     return new WorkTeamIdentityAssignmentWorkTeamIdentityKey(
                         LanlaNex.Platform.ProcessManagement.WorkTeams.WorkTeamKey.Create(new System.Guid(row.WorkTeamId)),
@@ -110,10 +110,10 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
                 // Only Id-based keys are written. Any other key kind leaves the corresponding
                 // column unchanged.
                 if ((object)value.IdentityKey is IdentityIdKey)
-                    this.row.IdentityId = ((IdentityIdKey)(object)value.IdentityKey).Id.ToString();
+                    this.row.IdentityId = ((IdentityIdKey)value.IdentityKey).Id.ToString();
 
                 if ((object)value.WorkTeamKey is WorkTeamIdKey)
-                    this.row.WorkTeamId = ((WorkTeamIdKey)(object)value.WorkTeamKey).Id.ToString();
+                    this.row.WorkTeamId = ((WorkTeamIdKey)value.WorkTeamKey).Id.ToString();
             }
         }
     }

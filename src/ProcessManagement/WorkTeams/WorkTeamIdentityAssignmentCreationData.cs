@@ -54,7 +54,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
             table = new WorkTeamDataSet.WorkTeamIdentitiesDataTable();
             // NewRow returns a detached row. It does not belong to the table's Rows until someone
             // adds it.
-            row = (WorkTeamDataSet.WorkTeamIdentityAssignmentRow)(object)table.NewRow();
+            row = (WorkTeamDataSet.WorkTeamIdentityAssignmentRow)table.NewRow();
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace LanlaNex.Platform.ProcessManagement.WorkTeams {
         public WorkTeamIdentityAssignmentCreationData(WorkTeamIdKey workTeamIdKey, IdentityIdKey identityIdKey)
         {
             table = new WorkTeamDataSet.WorkTeamIdentitiesDataTable();
-            row = (WorkTeamDataSet.WorkTeamIdentityAssignmentRow)(object)table.NewRow();
+            row = (WorkTeamDataSet.WorkTeamIdentityAssignmentRow)table.NewRow();
             // Ids are stored as Guid strings. The getters parse them back with new Guid.
             this.row.WorkTeamId = workTeamIdKey.Id.ToString();
             this.row.IdentityId = identityIdKey.Id.ToString();
