@@ -90,25 +90,9 @@ namespace LanlaNex.Platform
             // already using the bpk here
             bpk = new BindingParameterKey();
             bpk.SourceColumnName = columnName;
-            // Numbers are also bound as strings; only the text form of the value changes.
+            // Numbers and text alike are bound as their string form, unescaped.
             bpk.Type = DbType.String;
-            if (objValue is float
-                || objValue is short
-                || objValue is Int32
-                || objValue is Int64
-                || objValue is Decimal
-                || objValue is Double
-                || objValue is UInt16
-                || objValue is UInt32
-                || objValue is UInt64)
-            {
-                bpk.Value = objValue.ToString();
-
-            }
-            else
-            {
-                bpk.Value = objValue.ToString();
-            }
+            bpk.Value = objValue.ToString();
 
             //This is for easy formatting so we don't have to count brackets or else
             //we wouldn't use the string constructor
