@@ -196,12 +196,12 @@ namespace LanlaNex.Platform.FeatureManager
 		{
 			table = new FeatureDataSet.FeatureDataTable();
 			row = (FeatureDataSet.FeatureRow)table.NewRow();
-			// Only these five values are read back. refnameDescription and DisplayName stay unset,
-			// and the value stored under "DisplayName" goes into Name. The keys must match
-			// GetObjectData exactly.
+			// The keys must match GetObjectData exactly.
 			row.FeatureId = info.GetString("FeatureID");
 			row.DisplayDescription = info.GetString("DisplayDescription");
-			row.Name = info.GetString("DisplayName");
+			row.Name = info.GetString("Name");
+			row.DisplayName = info.GetString("DisplayName");
+			row.refnameDescription = info.GetString("refnameDescription");
 			// GetInt32 is used even though the properties are long, so a stored value outside the
 			// Int32 range fails here.
 			row.GlobalDefaultEnabledState = info.GetInt32("GlobalDefaultEnabled");
@@ -211,13 +211,14 @@ namespace LanlaNex.Platform.FeatureManager
         /// <summary> Serialization method. </summary>
 		public virtual void GetObjectData(SerializationInfo info,StreamingContext context)
 		{
-			// Unlike DisplayDescription, these columns are read directly without a null check. A
-			// typed row throws if FeatureId, Name or either long column is still null.
-			info.AddValue("FeatureID",row.FeatureId);				
+			// Read through the properties, which give defaults for null columns.
+			info.AddValue("FeatureID",FeatureID.ToString());				
 			info.AddValue("DisplayDescription",row.IsDisplayDescriptionNull() ? "" : row.DisplayDescription);
-			info.AddValue("DisplayName",row.Name);				
-			info.AddValue("GlobalDefaultEnabled",row.GlobalDefaultEnabledState);
-			info.AddValue("FeatureActivated",row.FeatureActivated);	
+			info.AddValue("Name",Name);				
+			info.AddValue("DisplayName",DisplayName);
+			info.AddValue("refnameDescription",refnameDescription);
+			info.AddValue("GlobalDefaultEnabled",GlobalDefaultEnabledState);
+			info.AddValue("FeatureActivated",FeatureActivated);	
 
 		}
 	}

@@ -157,11 +157,18 @@ namespace LanlaNex.Platform.Client.Interface.Tests
 
             Assert.Equal(FeatureGuid, back.FeatureID);
             Assert.Equal("Reports", back.Name);
+            Assert.Equal("Reports display", back.DisplayName);
             Assert.Equal("All reports", back.DisplayDescription);
+            Assert.Equal("reports.ref", back.refnameDescription);
             Assert.Equal(1L, back.FeatureActivated);
             Assert.Equal(2L, back.GlobalDefaultEnabledState);
             Assert.True(back == feature);
             Assert.True(RoundTrip.Binary(FeatureKey.Create("Reports")) == FeatureKey.Create("Reports"));
+
+            // Creation data whose id and flags were never set travels too.
+            FeatureCreationData named = RoundTrip.Binary(new FeatureCreationData((FeatureNameKey)FeatureKey.Create("Reports")));
+            Assert.Equal("Reports", named.Name);
+            Assert.Equal(Guid.Empty, named.FeatureID);
         }
 
         static FeatureAssignmentDataSet.FeatureAssignmentIdentityRow AssignmentRow()
