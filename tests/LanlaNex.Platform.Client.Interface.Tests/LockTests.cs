@@ -172,6 +172,15 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("Write", keyKey.LockType);
             Assert.True(keyKey.Equals(new LockKeyKey("s", User, obj, "Document", "Write")));
             Assert.False(keyKey.Equals(new LockKeyKey("s", User, obj, "Write", "Document")));
+
+            // Keys that leave the session or the object unset still hash, as a dictionary does.
+            Assert.Equal(new LockSessionKey("s").GetHashCode(), new LockSessionKey("s").GetHashCode());
+            Assert.Equal(new LockTypeKey("Write").GetHashCode(), new LockTypeKey("Write").GetHashCode());
+
+            LockObjKey back = RoundTrip.Xml(key);
+            Assert.Equal("OBJECT_ID_GUID", back.ObjectIdKey.ToColumn());
+            Assert.Equal(Obj.ToString(), back.ObjectIdKey.ToValue());
+            Assert.Equal("Document", back.ObjectType);
         }
 
         [Fact]

@@ -307,7 +307,7 @@ namespace LanlaNex.Platform.Locking.DataManagement
 		public System.Guid UserIdKey { get{return userId;} set{userId=value;} }
 
 		/// <remarks/>
-		[System.Xml.Serialization.XmlElementAttribute("ObjectIdKey", typeof(string))]
+		[System.Xml.Serialization.XmlElementAttribute("ObjectIdKey")]
 		public ObjectIdKey ObjectIdKey { get{return objectId;} set{objectId=value;} }
 
 		/// <remarks/>
@@ -527,10 +527,10 @@ namespace LanlaNex.Platform.Locking.DataManagement
 
 		public override int GetHashCode()
 		{
-			int hash = SessionIdKey.GetHashCode();
+			int hash = SessionIdKey != null ? SessionIdKey.GetHashCode() : 0;
 			if( userId.ToString() != null )
 				hash = hash ^ userId.GetHashCode();
-			if( objectId.ToValue() != null )
+			if( objectId != null )
 				hash = hash ^ objectId.GetHashCode();
 
 			return hash;
@@ -581,6 +581,9 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	[System.Serializable]
 	public class LockKeyKey : LockObjKey
 	{
+
+	// XmlSerializer requires a default constructor
+	public LockKeyKey() { }
 
 
 	public LockKeyKey( string sessionId, System.Guid userId, ObjectIdKey objectId,
@@ -650,6 +653,9 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	public class LockSessionKey : LockObjKey
 	{
 
+	// XmlSerializer requires a default constructor
+	public LockSessionKey() { }
+
 	/// <summary>
 	/// Only the session id is set; every other field keeps its default and is not used in the
 	/// filter.
@@ -700,6 +706,9 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	[System.Serializable]
 	public class LockUserKey : LockObjKey
 	{
+
+	// XmlSerializer requires a default constructor
+	public LockUserKey() { }
 
 	/// <summary>
 	/// Takes the user id from the identity key; a null identityIdKey throws here.
@@ -753,6 +762,9 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	[System.Serializable]
 	public class LockSessionUserKey : LockObjKey
 	{
+
+	// XmlSerializer requires a default constructor
+	public LockSessionUserKey() { }
 
 	public LockSessionUserKey( string sessionId, System.Guid user )
 	{
@@ -809,6 +821,9 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	public class LockTypeKey : LockObjKey
 	{
 
+	// XmlSerializer requires a default constructor
+	public LockTypeKey() { }
+
 	public LockTypeKey( string lockType )
 	{
 		this.lockType = lockType;
@@ -859,6 +874,9 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	public class LockObjectTypeKey : LockObjKey
 	{
 
+	// XmlSerializer requires a default constructor
+	public LockObjectTypeKey() { }
+
 	public LockObjectTypeKey( string objectType )
 	{
 		this.objectType = objectType;
@@ -908,6 +926,9 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	[System.Serializable]
 	public class LockObjectId : LockObjKey
 	{
+
+	// XmlSerializer requires a default constructor
+	public LockObjectId() { }
 
 	/// <summary>
 	/// Sets the object id through the property, which writes the same protected field the other
@@ -980,6 +1001,9 @@ namespace LanlaNex.Platform.Locking.DataManagement
 	[System.Serializable]
 	public class LockObjectIdTypeKey : LockObjKey
 	{
+
+	// XmlSerializer requires a default constructor
+	public LockObjectIdTypeKey() { }
 
 	public LockObjectIdTypeKey( ObjectIdKey objectId, string objectType )
 	{
