@@ -143,12 +143,12 @@ namespace LanlaNex.Platform.Security.Client
 		{
 			get
 			{
+				// The count and the enumerator are taken under the reader lock, so no writer can
+				// add a right in between.
+				readerWriterLock.AcquireReaderLock(Timeout.Infinite);
 				IDictionaryEnumerator iEnum = rights.GetEnumerator();
-				// The count is read before the reader lock is taken; if a writer adds a right in
-				// between, the array is too small and the copy loop overruns it.
 				Right[] rightList = new Right[rights.Count];
 				int i = 0;
-				readerWriterLock.AcquireReaderLock(Timeout.Infinite);
 				try
 				{
 					while (iEnum.MoveNext())
