@@ -61,6 +61,7 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("nurse", copy.SecurityAttributePackages[0].SecurityAttribute.SecurityAttributeNameKey.Value);
             Assert.Equal(new Right[] { read, write }, copy.Rights);
             Assert.Null(copy.SecurityAttributePackages[1].Rights);
+            Assert.Equal(new[] { "write" }, Names(copy.GetRightsForSecurityDomain(Domain("north"))));
 
             package.SecurityDomainRightMappings = null;
             Assert.Null(package.GetRightsForSecurityDomain(Domain("north")));

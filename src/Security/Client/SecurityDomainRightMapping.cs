@@ -6,6 +6,7 @@ namespace LanlaNex.Platform.Security.Client
 	/// Pairs a security domain moniker with the rights that apply in it. The array is stored as
 	/// passed, not copied, so later changes by the caller show through.
 	/// </summary>
+	[System.Serializable()]
 	public class SecurityDomainRightMapping
 	{
 		#region Constructors

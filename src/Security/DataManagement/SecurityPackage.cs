@@ -283,12 +283,13 @@ namespace LanlaNex.Platform.Security.DataManagement
         /// <param name="context">  The StreamingContext object</param>
         protected SecurityPackage(SerializationInfo info, StreamingContext context)
         {
-            // Only these three fields travel through binary serialization. Domain right mappings,
-            // cached rights and the read-only flag come back as null/false, so
-            // GetRightsForSecurityDomain returns null after a round trip.
+            // Cached rights and the read-only flag come back as null/false; the domain right
+            // lookup table is rebuilt from the mappings.
             securityIdentityPackage = (SecurityIdentityPackage)info.GetValue("securityIdentityPackage", typeof(SecurityIdentityPackage));
             securityAttributePackages = (SecurityAttributePackage[])info.GetValue("securityAttributePackages", typeof(SecurityAttributePackage[]));
             securityAttributes = (SecurityAttribute[])info.GetValue("securityAttributes", typeof(SecurityAttribute[]));
+            securityDomainRightMappings = (SecurityDomainRightMapping[])info.GetValue("securityDomainRightMappings", typeof(SecurityDomainRightMapping[]));
+            RefreshDomainRightMappings();
         }
 
         /// <summary>
@@ -302,6 +303,7 @@ namespace LanlaNex.Platform.Security.DataManagement
             info.AddValue("securityIdentityPackage", this.securityIdentityPackage);
             info.AddValue("securityAttributePackages", this.securityAttributePackages);
             info.AddValue("securityAttributes", this.securityAttributes);
+            info.AddValue("securityDomainRightMappings", this.securityDomainRightMappings);
         }
 	}
 }
