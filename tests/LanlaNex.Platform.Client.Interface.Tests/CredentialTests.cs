@@ -68,6 +68,9 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(new DateTime(2023, 1, 2), credential.PasswordUpdated);
             Assert.Equal("RequiresReset", credential.Row.PasswordState);
 
+            IdentityCredentialsContainer container = new IdentityCredentialsContainer { IdentityKey = IdentityKey.Create(Id), Credentials = new[] { credential } };
+            Assert.Equal(idKey, Assert.Single(container.ChildKeys)[0]);
+
             credential.LastModified.ModifiedBy = "admin";
             Credential copy = new Credential(credential);
             Assert.Equal(Id, copy.CredentialIdKey.Id);

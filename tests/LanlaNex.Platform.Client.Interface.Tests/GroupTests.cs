@@ -147,11 +147,11 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal(GroupIdKey(GroupId), Assert.Single(groups.ChildKeys)[0]);
 
             IdentityGroupMembersContainer identityMembers = new IdentityGroupMembersContainer { IdentityKey = IdentityIdKey(IdentityId), GroupMembers = new[] { member } };
-            Assert.Equal(IdentityIdKey(IdentityId), Assert.Single(identityMembers.ChildKeys)[0]);
+            Assert.Equal(GroupIdKey(GroupId), Assert.Single(identityMembers.ChildKeys)[0]);
 
-            GroupGroupMembersContainer groupMembers = new GroupGroupMembersContainer { GroupKey = GroupIdKey(GroupId), GroupMembers = new GroupMember[0] };
+            GroupGroupMembersContainer groupMembers = new GroupGroupMembersContainer { GroupKey = GroupIdKey(GroupId), GroupMembers = new[] { member } };
             Assert.Equal(GroupIdKey(GroupId), groupMembers.ParentKey[0]);
-            Assert.Empty(groupMembers.ChildKeys);
+            Assert.Equal(IdentityIdKey(IdentityId), Assert.Single(groupMembers.ChildKeys)[0]);
             Assert.Null(groupMembers.LastModified);
         }
     }

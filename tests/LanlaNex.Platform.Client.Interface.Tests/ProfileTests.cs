@@ -39,6 +39,9 @@ namespace LanlaNex.Platform.Client.Interface.Tests
             Assert.Equal("", read.LastName);
             Assert.Equal(new DateTime(2024, 3, 4), read.LastModified.ModificationTime);
             Assert.Equal("admin", read.LastModified.ModifiedBy);
+
+            IdentityStandardProfilesContainer container = new IdentityStandardProfilesContainer { IdentityKey = IdentityOf(IdentityId), StandardProfiles = new[] { read } };
+            Assert.Equal(read.StandardProfileIdKey, Assert.Single(container.ChildKeys)[0]);
         }
 
         [Fact]

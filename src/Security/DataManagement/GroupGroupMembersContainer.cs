@@ -4,7 +4,7 @@ namespace LanlaNex.Platform.Security.DataManagement
     using LanlaNex.Platform.Storage;
 
     /// <summary>
-    /// The group is the parent; each child key set wraps a member's group key.
+    /// The group is the parent; each child key set wraps a member's identity key.
     /// </summary>
     [System.Xml.Serialization.XmlRootAttribute("GroupGroupMembersContainer", Namespace = "urn:www.lanlanex.com/Platform/Security/GroupMemberManager/1.0", IsNullable = false)]
     [System.Xml.Serialization.XmlTypeAttribute("GroupGroupMembersContainer", Namespace = "urn:www.lanlanex.com/Platform/Security/GroupMemberManager/1.0")]
@@ -37,7 +37,7 @@ namespace LanlaNex.Platform.Security.DataManagement
                 KeySet[] childKeys = new KeySet[GroupMembers.Length];
                 for (int i = 0; (i < GroupMembers.Length); i++)
                 {
-                    childKeys[i] = new KeySet(GroupMembers[i].GroupKey);
+                    childKeys[i] = new KeySet(GroupMembers[i].IdentityKey);
                 }
                 return childKeys;
             }

@@ -45,9 +45,9 @@ namespace LanlaNex.Platform.Security.DataManagement
                 KeySet[] childKeys = new KeySet[Credentials.Length];
                 for (int i = 0; i < Credentials.Length; i++)
                 {
-                    // Each child is keyed by the identity key of its credential, one entry per
-                    // credential and in the same order.
-                    childKeys[i] = new KeySet(Credentials[i].IdentityKey);
+                    // Each child is keyed by its credential key, one entry per credential and in
+                    // the same order.
+                    childKeys[i] = new KeySet(Credentials[i].CredentialIdKey);
                 }
                 return childKeys;
 			}

@@ -4,7 +4,7 @@ namespace LanlaNex.Platform.Security.DataManagement
     using LanlaNex.Platform.Storage;
 
     /// <summary>
-    /// The identity is the parent. The child key sets are taken from each member's identity key.
+    /// The identity is the parent. The child key sets are taken from each member's group key.
     /// </summary>
     [System.Xml.Serialization.XmlRootAttribute("IdentityGroupMembersContainer", Namespace = "urn:www.lanlanex.com/Platform/Security/GroupMemberManager/1.0", IsNullable = false)]
     [System.Xml.Serialization.XmlTypeAttribute("IdentityGroupMembersContainer", Namespace = "urn:www.lanlanex.com/Platform/Security/GroupMemberManager/1.0")]
@@ -36,7 +36,7 @@ namespace LanlaNex.Platform.Security.DataManagement
                 KeySet[] childKeys = new KeySet[GroupMembers.Length];
                 for (int i = 0; (i < GroupMembers.Length); i++)
                 {
-                    childKeys[i] = new KeySet(GroupMembers[i].IdentityKey);
+                    childKeys[i] = new KeySet(GroupMembers[i].GroupKey);
                 }
                 return childKeys;
             }

@@ -46,9 +46,9 @@ namespace LanlaNex.Platform.Security.DataManagement
                 KeySet[] childKeys = new KeySet[StandardProfiles.Length];
                 for (int i = 0; i < StandardProfiles.Length; i++)
                 {
-                    // Each child is keyed by the identity key of its profile, one entry per
-                    // profile and in the same order.
-                    childKeys[i] = new KeySet(StandardProfiles[i].IdentityKey);
+                    // Each child is keyed by its standard profile key, one entry per profile and in
+                    // the same order.
+                    childKeys[i] = new KeySet(StandardProfiles[i].StandardProfileIdKey);
                 }
                 return childKeys;
 			}
